@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using AutoScale.UserControls;
 using OPC.MicroScale.Business.CustomMachine;
 using UserAuthorityManagementWinform.BLL;
-using UserAuthorityManagementWinform.DAL;
 
 namespace AutoScale
 {

@@ -7,7 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using AutoScale.Common;
+using Common;
 using AutoScale.Forms.frmTemplates;
 namespace AutoScale.Forms
 {

@@ -11,7 +11,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using AutoScale.Common;
 using Common;
 using System.ComponentModel;
 

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using AutoScale.BLL;
 using AutoScale.Forms;
-using AutoScale.Properties;
 using SystemClass = AutoScale.Business.Common.SystemClass;
 
 namespace AutoScale.UserControls

@@ -1,5 +1,5 @@
 using AutoScale.BLL.Forms;
-using AutoScale.Business.Common;
+using SystemClass = AutoScale.Business.Common.SystemClass;
 using AutoScale.Business.StationUI;
 using AutoScale.Model;
 using Common;

@@ -1,0 +1,19 @@
+-- Stand-in for the MES server: the tables of database autoscale_mes that the program reads and writes.
+CREATE TABLE IF NOT EXISTS MES_MaterialBarcode (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Barcode VARCHAR(100) NOT NULL,
+  MaterialNo VARCHAR(50) NOT NULL,
+  UnitBarcodeWeight DECIMAL(16,6) NOT NULL DEFAULT 0,
+  ExpirationDate DATETIME NULL,
+  MachineID VARCHAR(20) NOT NULL,
+  GetFlag INT NOT NULL DEFAULT 0,
+  CreateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS MES_BatchComplete (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  WorkOrderNo VARCHAR(50) NOT NULL,
+  Batch INT NOT NULL,
+  BatchWeight DECIMAL(16,6) NOT NULL DEFAULT 0,
+  MachineID VARCHAR(20) NOT NULL,
+  CreateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
