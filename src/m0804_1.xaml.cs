@@ -42,6 +42,7 @@ namespace AutoScale
 
                 LineNo.Text = "#" + Common.Mtd.MachineID;
 
+                Menu1.MenuLoad();
                 // 设置控件Button状态
                 FunBtn.SetButtonStatus();              
 

@@ -237,7 +237,7 @@ namespace AutoScale.UserControls
                         case "M1111":
                             if (kp.Value == "1")
                             {
-                                RealTimeValue.RealTimeWeighing.BucketLocking_NO1 = true;
+                                RealTimeValue_2412.RealTimeWeighing.BucketLocking_NO1 = true;
                                 OpenedBucketQty++;
                                 OpenedBucketNo = 1;
                             }
