@@ -1,0 +1,45 @@
+using AutoScale.BLL.Forms;
+using System;
+using System.Windows.Forms;
+
+namespace AutoScale.Forms
+{
+    /// <summary>
+    /// 称量条码: the finished batches with a barcode of the time range and work order, newest first.
+    /// </summary>
+    public partial class frm_WeighingBarcode : AutoScale.Forms.frmTemplates.FrmTemp2
+    {
+        B_Report br = new B_Report();
+
+        public frm_WeighingBarcode()
+        {
+            InitializeComponent();
+        }
+
+        private void frm_WeighingBarcode_Load(object sender, EventArgs e)
+        {
+            SetLanguage();
+            // Today, from 00:00 to 23:59:59.
+            dtpFrom.Value = DateTime.Today;
+            dtpTo.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+        }
+
+        private void frm_WeighingBarcode_Shown(object sender, EventArgs e)
+        {
+            btnQuery_Click(null, null);
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dgvReport.AutoGenerateColumns = false;
+                dgvReport.DataSource = br.GetWeighingBarcode(dtpFrom.Value, dtpTo.Value, txtWorkOrderNo.Text.Trim());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+    }
+}
