@@ -32,6 +32,7 @@ done
 for f in stubs/MES/*.sql; do mysql -uroot autoscale_mes < "$f"; done
 
 dotnet build tests/AutoScale.Tests/AutoScale.Tests.csproj -c Release -nologo -v q
+dotnet build stubs/PlcStandIn/PlcStandIn.csproj -c Release -nologo -v q
 
 RUNNER="$(dotnet nuget locals global-packages --list | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
