@@ -72,8 +72,7 @@ namespace AutoScale.BLL.Forms
                     if (!guids.TryGetValue(code, out guid))
                     {
                         if (Exists(db, code)) throw new Exception("配方已存在: " + code);
-                        guid = Guid.NewGuid().ToString();
-                        db.Execute("insert into Formula (GUID, FormulaCode, FormulaName, FormulaVersion, MachineCode) values (@p0, @p1, @p2, @p3, @p4)", guid, code, dr["FormulaName"].ToString(), dr["FormulaVersion"].ToString(), Common.Mtd.MachineID);
+                        guid = InsertFormula(db, new FormulaModel { FormulaCode = code, FormulaName = dr["FormulaName"].ToString(), FormulaVersion = dr["FormulaVersion"].ToString(), MachineCode = Common.Mtd.MachineID });
                         guids.Add(code, guid);
                     }
                     AddEntry(db, guid, Common.Mtd.MachineID, new FormulaEntryParamModel { MaterialNo = dr["MaterialNo"].ToString().Trim(), MaterialWeight = decimal.Parse(dr["MaterialWeight"].ToString()) / 1000 }, false);
@@ -93,7 +92,7 @@ namespace AutoScale.BLL.Forms
         public void SaveFormulaName(DataTable dtFormula, DataGridView dgv)
         {
             dgv.EndEdit();
-            if (dgv.DataSource != null) dgv.BindingContext[dgv.DataSource].EndCurrentEdit();
+            dgv.BindingContext[dgv.DataSource].EndCurrentEdit();
             DataTable changed = dtFormula.GetChanges(DataRowState.Modified);
             if (changed == null) return;
             new DBHelper().Transaction(db =>
@@ -144,7 +143,7 @@ namespace AutoScale.BLL.Forms
         {
             DBHelper db = new DBHelper();
             if (Exists(db, fm.FormulaCode)) return false;
-            db.Execute("insert into Formula (GUID, FormulaCode, FormulaName, FormulaVersion, MachineCode) values (@p0, @p1, @p2, @p3, @p4)", Guid.NewGuid().ToString(), fm.FormulaCode, fm.FormulaName, fm.FormulaVersion, fm.MachineCode);
+            InsertFormula(db, fm);
             return true;
         }
 
@@ -153,9 +152,10 @@ namespace AutoScale.BLL.Forms
         /// </summary>
         public bool CopyFormula(FormulaModel fm, string newCode)
         {
-            if (Exists(new DBHelper(), newCode)) return false;
+            DBHelper helper = new DBHelper();
+            if (Exists(helper, newCode)) return false;
             string guid = Guid.NewGuid().ToString();
-            new DBHelper().Transaction(db =>
+            helper.Transaction(db =>
             {
                 db.Execute("insert into Formula (GUID, FormulaCode, FormulaName, FormulaVersion, MachineCode, MaterialTotalWeight) select @p0, @p1, FormulaName, FormulaVersion, MachineCode, MaterialTotalWeight from Formula where GUID=@p2", guid, newCode, fm.GUID);
                 foreach (DataRow dr in db.Query("select EntryID from FormulaEntry where FormulaGUID=@p0 order by EntryID", fm.GUID).Rows)
@@ -182,6 +182,13 @@ namespace AutoScale.BLL.Forms
                 added = true;
             });
             return added;
+        }
+
+        private static string InsertFormula(DBHelper db, FormulaModel fm)
+        {
+            string guid = Guid.NewGuid().ToString();
+            db.Execute("insert into Formula (GUID, FormulaCode, FormulaName, FormulaVersion, MachineCode) values (@p0, @p1, @p2, @p3, @p4)", guid, fm.FormulaCode, fm.FormulaName, fm.FormulaVersion, fm.MachineCode);
+            return guid;
         }
 
         private static bool Exists(DBHelper db, string formulaCode)
