@@ -1,45 +1,16 @@
-using AutoScale.BLL.Forms;
-using System;
-using System.Windows.Forms;
-
 namespace AutoScale.Forms
 {
     /// <summary>
-    /// 手动称量查询: the manual weighings (IsManual) of the time range and work order, newest first.
+    /// 手动称量查询: the weighing record screen showing only the manual weighings (IsManual) of the
+    /// time range and work order, newest first.
     /// </summary>
-    public partial class frm_Rpt_ManualWeighingInquiry : AutoScale.Forms.frmTemplates.FrmTemp2
+    public class frm_Rpt_ManualWeighingInquiry : frm_Rpt_WeighingRecord
     {
-        B_Report br = new B_Report();
-
         public frm_Rpt_ManualWeighingInquiry()
         {
-            InitializeComponent();
-        }
-
-        private void frm_Rpt_ManualWeighingInquiry_Load(object sender, EventArgs e)
-        {
-            SetLanguage();
-            // Today, from 00:00 to 23:59:59.
-            dtpFrom.Value = DateTime.Today;
-            dtpTo.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
-        }
-
-        private void frm_Rpt_ManualWeighingInquiry_Shown(object sender, EventArgs e)
-        {
-            btnQuery_Click(null, null);
-        }
-
-        private void btnQuery_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                dgvReport.AutoGenerateColumns = false;
-                dgvReport.DataSource = br.GetWeighingRecord(dtpFrom.Value, dtpTo.Value, txtWorkOrderNo.Text.Trim(), true);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            manualOnly = true;
+            Name = "frm_Rpt_ManualWeighingInquiry";
+            Text = "手动称量查询";
         }
     }
 }

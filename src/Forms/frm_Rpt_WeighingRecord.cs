@@ -10,6 +10,8 @@ namespace AutoScale.Forms
     public partial class frm_Rpt_WeighingRecord : AutoScale.Forms.frmTemplates.FrmTemp2
     {
         B_Report br = new B_Report();
+        /// <summary>Only the manual weighings (IsManual), as the manual weighing inquiry shows them.</summary>
+        protected bool manualOnly = false;
 
         public frm_Rpt_WeighingRecord()
         {
@@ -34,7 +36,7 @@ namespace AutoScale.Forms
             try
             {
                 dgvReport.AutoGenerateColumns = false;
-                dgvReport.DataSource = br.GetWeighingRecord(dtpFrom.Value, dtpTo.Value, txtWorkOrderNo.Text.Trim(), false);
+                dgvReport.DataSource = br.GetWeighingRecord(dtpFrom.Value, dtpTo.Value, txtWorkOrderNo.Text.Trim(), manualOnly);
             }
             catch (Exception ex)
             {

@@ -54,12 +54,20 @@ namespace AutoScale.Tests
 
         public static T Get<T>(object form, string field)
         {
-            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(form);
+            }
         }
 
         public static void Call(object form, string method, params object[] args)
         {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (m != null) { m.Invoke(form, args); return; }
+            }
         }
 
         private static void CloseMessageBoxes()

@@ -52,7 +52,7 @@ namespace AutoScale.Tests
         public void WorkOrder_screen_adds_a_waiting_order_after_the_last_waiting_one_and_lists_it()
         {
             AddOrder("I9-W0", 1);
-            db.Execute("update WorkOrder set SortNo=(select m from (select max(SortNo) + 5 m from WorkOrder where OrderState=1) t) where WorkOrderNo='I9-W0'");
+            db.Execute("update WorkOrder set SortNo=(select m from (select max(SortNo) + 5 m from WorkOrder where OrderState<>3) t) where WorkOrderNo='I9-W0'");
             int last = Convert.ToInt32(Read("I9-W0")["SortNo"]);
             frm_WorkOrder f = new frm_WorkOrder();
             Ui.Show(f, () =>

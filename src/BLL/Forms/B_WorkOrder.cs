@@ -42,12 +42,12 @@ namespace AutoScale.BLL.Forms
         }
 
         /// <summary>
-        /// 新增工单: waiting (state 1), sorted after the last waiting order.
+        /// 新增工单: waiting (state 1), sorted after the last unfinished (running or waiting) order.
         /// </summary>
         public void AddWorkOrder(WorkOrderModel wo)
         {
             new DBHelper().Execute("insert into WorkOrder (WorkOrderNo, FormulaCode, TargetBatchNum, FinishBatchNum, OrderState, SortNo, FormDate) "
-                + "select @p0, @p1, @p2, 0, 1, ifnull(max(SortNo), 0) + 1, now() from WorkOrder where OrderState=1",
+                + "select @p0, @p1, @p2, 0, 1, ifnull(max(SortNo), 0) + 1, now() from WorkOrder where OrderState<>3",
                 wo.WorkOrderNo, wo.FormulaCode, wo.TargetBatchNum);
         }
 
