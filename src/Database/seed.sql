@@ -12,7 +12,8 @@ INSERT IGNORE INTO MenuLevel (MenuName, LevelID) VALUES
   ('MMfg', 0), ('mWorkOrder', 1), ('mFinishWorkOrder', 1), ('mTransferData', 1),
   ('MRpt', 0), ('mBatchWeighingReport', 0), ('mWeighingRecord', 0), ('mWeighingBarcode', 0), ('mErrorRecord', 0),
   ('mBucketStockAdjustRecord', 0), ('mScanRecord', 0), ('mMaterialConsumption', 0), ('mManualWeighingInquiry', 0),
-  ('MSys', 0), ('mPassword', 1), ('mLanguage', 0), ('mWeighingParaConf', 2), ('mFactoryParaConf', 9);
+  ('MSys', 0), ('mPassword', 1), ('mLanguage', 0), ('mWeighingParaConf', 2), ('mFactoryParaConf', 9),
+  ('mInventory', 0), ('mDataBaseClean', 9);
 
 DELETE FROM IO_Config WHERE IOClass = '1';
 INSERT INTO IO_Config (IOClass, IOGroup, IOName, IOAddress, IOValue) VALUES
