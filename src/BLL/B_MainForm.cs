@@ -111,7 +111,11 @@ namespace AutoScale.BLL
         /// </summary>
         public int IsValidBarcode(string barcode)
         {
-            DataTable dt = new DBHelper().Query(BarcodeBucket, Common.Mtd.MachineID, barcode);
+            return CheckBarcode(new DBHelper().Query(BarcodeBucket, Common.Mtd.MachineID, barcode));
+        }
+
+        private static int CheckBarcode(DataTable dt)
+        {
             if (dt.Rows.Count == 0) return 93;
             DataRow dr = dt.Rows[0];
             if (Convert.ToInt32(dr["BarcodeState"]) != 0 || (dr["ExpirationDate"] != DBNull.Value && (DateTime)dr["ExpirationDate"] < DateTime.Today)) return 91;
@@ -123,15 +127,15 @@ namespace AutoScale.BLL
         }
 
         /// <summary>
-        /// 条码投料: the barcode goes into its material's bucket of this machine (state 1, bucket, FeedinTime, op1);
-        /// the bucket's stock grows by the unit weight, recorded as stock in (type 1).
+        /// 条码投料: a barcode that IsValidBarcode passes goes into its material's bucket of this machine (state 1, bucket,
+        /// FeedinTime, op1); the bucket's stock grows by the unit weight, recorded as stock in (type 1). Any other changes nothing.
         /// </summary>
         public void AddBarcodeToBucket(MaterialBarcodeModel model)
         {
             new DBHelper().Transaction(db =>
             {
                 DataTable dt = db.Query(BarcodeBucket + " for update", Common.Mtd.MachineID, model.Barcode);
-                if (dt.Rows.Count == 0 || dt.Rows[0]["BucketNo"] == DBNull.Value) return;
+                if (CheckBarcode(dt) > 90) return;
                 DataRow dr = dt.Rows[0];
                 decimal qty = Convert.ToDecimal(dr["UnitBarcodeWeight"]), before = Convert.ToDecimal(dr["Stock"]);
                 db.Execute("update MaterialBarcode set BarcodeState=1, BucketNo=@p0, FeedinTime=now(), op1=@p1 where Barcode=@p2", dr["BucketNo"], model.op1, model.Barcode);

@@ -1,17 +1,19 @@
 using System;
 using System.Windows.Forms;
+using AutoScale.BLL;
 using AutoScale.BLL.Forms;
+using AutoScale.Model;
 
 namespace AutoScale.Forms
 {
     /// <summary>
     /// 扫码入桶(手动秤): a scanned or typed barcode goes into the bucket holding its material and the
-    /// bucket's stock grows by its unit weight; an unknown, used or bucketless barcode is refused.
+    /// bucket's stock grows by its unit weight, as a scan does; a barcode the scan refuses is refused.
     /// </summary>
     public partial class frm_BucketStockBarcodeAdd : frmTemplates.FrmTemp1
     {
-        // Messages for the results of B_Bucket.AddBarcodeToBucket, 1 to 3.
-        private readonly string[] msgs = { "", "无此条码: ", "该条码已入桶或已使用: ", "该条码的物料不在本机任何料斗中: " };
+        // Messages for the refusals of B_MainForm.IsValidBarcode, 91 to 94.
+        private readonly string[] msgs = { "该条码已入桶、已使用或已过期: ", "该条码的物料不在本机任何料斗中: ", "无此条码: ", "该条码的料斗号超出范围: " };
 
         public frm_BucketStockBarcodeAdd()
         {
@@ -47,13 +49,15 @@ namespace AutoScale.Forms
             txtBarcode.Focus();
             try
             {
-                int result = new B_Bucket().AddBarcodeToBucket(barcode);
-                if (result != 0)
+                B_MainForm bll = new B_MainForm();
+                int result = bll.IsValidBarcode(barcode);
+                if (result > 90)
                 {
                     lblMsg.Text = string.Empty;
-                    MessageBox.Show(msgs[result] + barcode);
+                    MessageBox.Show(msgs[result - 91] + barcode);
                     return;
                 }
+                bll.AddBarcodeToBucket(new MaterialBarcodeModel { Barcode = barcode, op1 = Common.Mtd.UserName });
                 lblMsg.Text = "投料成功: " + barcode;
                 BindBucket();
             }

@@ -449,7 +449,7 @@ namespace AutoScale.UserControls
 
         /// <summary>
         /// This skips the open-bucket checks. Whatever IsValidBarcode returns, including 91 to 94,
-        /// is written to the controller, and the barcode is recorded and shown as accepted.
+        /// is written to the controller and shown as accepted; AddBarcodeToBucket records only a barcode that IsValidBarcode passes.
         /// </summary>
         public void QueryBarcodeYSZ(string data)
         {

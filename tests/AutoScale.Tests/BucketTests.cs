@@ -12,7 +12,7 @@ namespace AutoScale.Tests
     {
         private readonly DBHelper db = new DBHelper();
 
-        /// <summary>Machine I8: bucket I8-B1 holds I8-P1 with 10 kg, I8-B2 holds I8-P2 with 5 kg; barcodes I8-BC*.</summary>
+        /// <summary>Machine I8: bucket I8-01 holds I8-P1 with 10 kg, I8-02 holds I8-P2 with 5 kg; barcodes I8-BC* (BC5 expired).</summary>
         public BucketTests()
         {
             Common.Mtd.MachineID = "I8";
@@ -23,8 +23,9 @@ namespace AutoScale.Tests
             db.Execute("delete from Part where PartNo like 'I8-%'");
             db.Execute("delete from MaterialBarcode where Barcode like 'I8-%'");
             db.Execute("insert into Part (PartNo, PartName) values ('I8-P1','Red'), ('I8-P2','Blue'), ('I8-P3','Green')");
-            db.Execute("insert into Bucket (BucketNo, MachineCode, PartNo, Speed2, Tolerance, Stock) values ('I8-B1','I8','I8-P1',1,0.01,10), ('I8-B2','I8','I8-P2',1,0.01,5)");
+            db.Execute("insert into Bucket (BucketNo, MachineCode, PartNo, Speed2, Tolerance, Stock) values ('I8-01','I8','I8-P1',1,0.01,10), ('I8-02','I8','I8-P2',1,0.01,5)");
             db.Execute("insert into MaterialBarcode (Barcode, MaterialNo, UnitBarcodeWeight, BarcodeState) values ('I8-BC1','I8-P2',4,0), ('I8-BC2','I8-P2',4,2), ('I8-BC3','I8-P2',4,1), ('I8-BC4','I8-P3',4,0)");
+            db.Execute("insert into MaterialBarcode (Barcode, MaterialNo, UnitBarcodeWeight, BarcodeState, ExpirationDate) values ('I8-BC5','I8-P2',4,0,curdate() - interval 1 day)");
         }
 
         private decimal Stock(string bucketNo)
@@ -56,15 +57,15 @@ namespace AutoScale.Tests
             Ui.Show(f, () =>
             {
                 Assert.Equal(2, Ui.Get<DataGridView>(f, "dgvBucket").Rows.Count);
-                DataGridViewRow row = Row(f, "I8-B1");
+                DataGridViewRow row = Row(f, "I8-01");
                 row.Cells["PartNo"].Value = "I8-P3";
                 row.Cells["Speed2"].Value = 1.5m;
                 Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
-                Assert.Equal("Green", Row(f, "I8-B1").Cells["PartName"].Value);
+                Assert.Equal("Green", Row(f, "I8-01").Cells["PartName"].Value);
             });
             Assert.Empty(Ui.Messages);
             Assert.Equal(1, raised);
-            DataRow b = db.Query("select PartNo, Speed2, Tolerance from Bucket where MachineCode='I8' and BucketNo='I8-B1'").Rows[0];
+            DataRow b = db.Query("select PartNo, Speed2, Tolerance from Bucket where MachineCode='I8' and BucketNo='I8-01'").Rows[0];
             Assert.Equal("I8-P3", b["PartNo"]);
             Assert.Equal(1.5m, Convert.ToDecimal(b["Speed2"]));
             Assert.Equal(0.01m, Convert.ToDecimal(b["Tolerance"]));
@@ -78,8 +79,8 @@ namespace AutoScale.Tests
             f.ModifyBucketConfig += () => raised++;
             Ui.Show(f, () =>
             {
-                Row(f, "I8-B2").Cells["Speed2"].Value = 2m;
-                Row(f, "I8-B1").Cells["PartNo"].Value = "I8-NONE";
+                Row(f, "I8-02").Cells["Speed2"].Value = 2m;
+                Row(f, "I8-01").Cells["PartNo"].Value = "I8-NONE";
                 Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
             });
             Assert.Single(Ui.Messages);
@@ -96,17 +97,17 @@ namespace AutoScale.Tests
             f.FinishStockAdd += new frm_TankStorageAdd.ParamEventArgs(() => raised++);
             Ui.Show(f, () =>
             {
-                Row(f, "I8-B2");
+                Row(f, "I8-02");
                 Ui.Get<TextBox>(f, "txtQty").Text = "2.5";
                 Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
-                Assert.Equal(7.5m, Convert.ToDecimal(Row(f, "I8-B2").Cells["Stock"].Value));
+                Assert.Equal(7.5m, Convert.ToDecimal(Row(f, "I8-02").Cells["Stock"].Value));
             });
             Assert.Empty(Ui.Messages);
             Assert.Equal(1, raised);
-            Assert.Equal(7.5m, Stock("I8-B2"));
-            Assert.Equal(10m, Stock("I8-B1"));
+            Assert.Equal(7.5m, Stock("I8-02"));
+            Assert.Equal(10m, Stock("I8-01"));
             DataRow r = Records().Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "I8-B2", "I8-P2", 1, 2.5m, 5m, 7.5m, DBNull.Value, "I8-op" },
+            Assert.Equal(new object[] { "I8-02", "I8-P2", 1, 2.5m, 5m, 7.5m, DBNull.Value, "I8-op" },
                 new object[] { r["BucketNo"], r["PartNo"], r["RecordType"], r["Qty"], r["StockBefore"], r["StockAfter"], r["Barcode"], r["op1"] });
         }
 
@@ -118,15 +119,15 @@ namespace AutoScale.Tests
             f.FinishStockAdjust += new frm_BucketStockAdjust.ParamEventArgs(() => raised++);
             Ui.Show(f, () =>
             {
-                Row(f, "I8-B1");
+                Row(f, "I8-01");
                 Ui.Get<TextBox>(f, "txtQty").Text = "0";
                 Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
             });
             Assert.Empty(Ui.Messages);
             Assert.Equal(1, raised);
-            Assert.Equal(0m, Stock("I8-B1"));
+            Assert.Equal(0m, Stock("I8-01"));
             DataRow r = Records().Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "I8-B1", "I8-P1", 2, -10m, 10m, 0m, "I8-op" },
+            Assert.Equal(new object[] { "I8-01", "I8-P1", 2, -10m, 10m, 0m, "I8-op" },
                 new object[] { r["BucketNo"], r["PartNo"], r["RecordType"], r["Qty"], r["StockBefore"], r["StockAfter"], r["op1"] });
         }
 
@@ -144,13 +145,13 @@ namespace AutoScale.Tests
             else { frm_TankStorageAdd a = new frm_TankStorageAdd(); a.FinishStockAdd += () => raised++; f = a; }
             Ui.Show(f, () =>
             {
-                Row(f, "I8-B1");
+                Row(f, "I8-01");
                 Ui.Get<TextBox>(f, "txtQty").Text = kg;
                 Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
             });
             Assert.Single(Ui.Messages);
             Assert.Equal(0, raised);
-            Assert.Equal(10m, Stock("I8-B1"));
+            Assert.Equal(10m, Stock("I8-01"));
             Assert.Equal(0, Records().Rows.Count);
         }
 
@@ -162,25 +163,26 @@ namespace AutoScale.Tests
             {
                 Ui.Get<TextBox>(f, "txtBarcode").Text = "I8-BC1";
                 Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(9m, Convert.ToDecimal(Row(f, "I8-B2").Cells["Stock"].Value));
+                Assert.Equal(9m, Convert.ToDecimal(Row(f, "I8-02").Cells["Stock"].Value));
             });
             Assert.Empty(Ui.Messages);
             DataRow bc = db.Query("select BarcodeState, BucketNo, op1, FeedinTime from MaterialBarcode where Barcode='I8-BC1'").Rows[0];
-            Assert.Equal(new object[] { 1, "I8-B2", "I8-op" }, new object[] { bc["BarcodeState"], bc["BucketNo"], bc["op1"] });
+            Assert.Equal(new object[] { 1, "I8-02", "I8-op" }, new object[] { bc["BarcodeState"], bc["BucketNo"], bc["op1"] });
             Assert.True(DateTime.Now - (DateTime)bc["FeedinTime"] < TimeSpan.FromMinutes(5));
-            Assert.Equal(9m, Stock("I8-B2"));
+            Assert.Equal(9m, Stock("I8-02"));
             DataRow r = Records().Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "I8-B2", "I8-P2", 1, 4m, 5m, 9m, "I8-BC1", "I8-op" },
+            Assert.Equal(new object[] { "I8-02", "I8-P2", 1, 4m, 5m, 9m, "I8-BC1", "I8-op" },
                 new object[] { r["BucketNo"], r["PartNo"], r["RecordType"], r["Qty"], r["StockBefore"], r["StockAfter"], r["Barcode"], r["op1"] });
         }
 
-        /// <summary>Unknown, used (state 2), already in a bucket (state 1), material in no bucket.</summary>
+        /// <summary>Unknown, used (state 2), already in a bucket (state 1), material in no bucket, expired.</summary>
         [Theory]
         [InlineData("I8-BCX")]
         [InlineData("I8-BC2")]
         [InlineData("I8-BC3")]
         [InlineData("I8-BC4")]
-        public void BarcodeAdd_refuses_unknown_used_and_bucketless_barcodes(string barcode)
+        [InlineData("I8-BC5")]
+        public void BarcodeAdd_refuses_unknown_used_bucketless_and_expired_barcodes(string barcode)
         {
             object state = db.Scalar("select BarcodeState from MaterialBarcode where Barcode=@p0", barcode);
             frm_BucketStockBarcodeAdd f = new frm_BucketStockBarcodeAdd();
@@ -192,7 +194,7 @@ namespace AutoScale.Tests
             Assert.Single(Ui.Messages);
             Assert.Contains(barcode, Ui.Messages[0]);
             Assert.Equal(state, db.Scalar("select BarcodeState from MaterialBarcode where Barcode=@p0", barcode));
-            Assert.Equal(new[] { 10m, 5m }, new[] { Stock("I8-B1"), Stock("I8-B2") });
+            Assert.Equal(new[] { 10m, 5m }, new[] { Stock("I8-01"), Stock("I8-02") });
             Assert.Equal(0, Records().Rows.Count);
         }
     }

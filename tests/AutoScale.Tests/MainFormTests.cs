@@ -183,6 +183,22 @@ namespace AutoScale.Tests
         }
 
         [Fact]
+        public void Feeding_a_fed_or_used_barcode_again_changes_nothing()
+        {
+            Buckets();
+            Barcode("I12-B1", "I12-M1", 0, 30);
+            Barcode("I12-B2", "I12-M1", 2, 30);
+            bll.AddBarcodeToBucket(new MaterialBarcodeModel { Barcode = "I12-B1", op1 = "I12-op" });
+            bll.AddBarcodeToBucket(new MaterialBarcodeModel { Barcode = "I12-B1", op1 = "I12-op2" });
+            bll.AddBarcodeToBucket(new MaterialBarcodeModel { Barcode = "I12-B2", op1 = "I12-op2" });
+
+            Assert.Equal(12.5m, db.Scalar("select Stock from Bucket where MachineCode='I12' and BucketNo='I12-07'"));
+            Assert.Equal("I12-B1", db.Query("select Barcode from BucketStockRecord where BucketNo like 'I12-%'").Rows.Cast<DataRow>().Single()["Barcode"]);
+            Assert.Equal(new[] { "I12-B1 1 I12-op", "I12-B2 2 " }, db.Query("select Barcode, BarcodeState, op1 from MaterialBarcode where Barcode like 'I12-%' order by Barcode")
+                .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        [Fact]
         public void Choose_formula_lists_approved_formulas_and_hands_on_the_chosen_entry_in_kg()
         {
             Formulas();

@@ -44,7 +44,7 @@ namespace AutoScale.BLL.Forms
         /// </summary>
         public void AddStock(string bucketNo, decimal qty)
         {
-            new DBHelper().Transaction(db => ChangeStock(db, bucketNo, qty, 1, null));
+            new DBHelper().Transaction(db => ChangeStock(db, bucketNo, qty, 1));
         }
 
         /// <summary>
@@ -52,41 +52,20 @@ namespace AutoScale.BLL.Forms
         /// </summary>
         public void AdjustStock(string bucketNo, decimal stock)
         {
-            new DBHelper().Transaction(db => ChangeStock(db, bucketNo, stock, 2, null));
-        }
-
-        /// <summary>
-        /// 条码入桶: a state-0 barcode goes into this machine's first bucket holding its material
-        /// (state 1, bucket, operator, FeedinTime), whose stock grows by the unit weight (type 1 record).
-        /// Returns 0 done, 1 unknown barcode, 2 barcode already in a bucket or used, 3 its material is in no bucket.
-        /// </summary>
-        public int AddBarcodeToBucket(string barcode)
-        {
-            int result = 0;
-            new DBHelper().Transaction(db =>
-            {
-                DataTable dt = db.Query("select MaterialNo, UnitBarcodeWeight, BarcodeState from MaterialBarcode where Barcode=@p0 for update", barcode);
-                if (dt.Rows.Count == 0) { result = 1; return; }
-                if (Convert.ToInt32(dt.Rows[0]["BarcodeState"]) != 0) { result = 2; return; }
-                object bucketNo = db.Scalar("select BucketNo from Bucket where MachineCode=@p0 and PartNo=@p1 order by BucketNo limit 1", Common.Mtd.MachineID, dt.Rows[0]["MaterialNo"]);
-                if (bucketNo == null) { result = 3; return; }
-                db.Execute("update MaterialBarcode set BarcodeState=1, BucketNo=@p0, op1=@p1, FeedinTime=now() where Barcode=@p2", bucketNo, Common.Mtd.UserName, barcode);
-                ChangeStock(db, bucketNo.ToString(), Convert.ToDecimal(dt.Rows[0]["UnitBarcodeWeight"]), 1, barcode);
-            });
-            return result;
+            new DBHelper().Transaction(db => ChangeStock(db, bucketNo, stock, 2));
         }
 
         /// <summary>
         /// Type 1 adds qty to the stock, type 2 sets the stock to qty; the record keeps the change as Qty.
         /// </summary>
-        private void ChangeStock(DBHelper db, string bucketNo, decimal qty, int recordType, string barcode)
+        private void ChangeStock(DBHelper db, string bucketNo, decimal qty, int recordType)
         {
             DataTable dt = db.Query("select PartNo, Stock from Bucket where MachineCode=@p0 and BucketNo=@p1 for update", Common.Mtd.MachineID, bucketNo);
             decimal before = Convert.ToDecimal(dt.Rows[0]["Stock"]);
             decimal after = recordType == 2 ? qty : before + qty;
             db.Execute("update Bucket set Stock=@p0 where MachineCode=@p1 and BucketNo=@p2", after, Common.Mtd.MachineID, bucketNo);
-            db.Execute("insert into BucketStockRecord (BucketNo, PartNo, RecordType, Qty, StockBefore, StockAfter, Barcode, op1) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
-                bucketNo, dt.Rows[0]["PartNo"], recordType, after - before, before, after, barcode, Common.Mtd.UserName);
+            db.Execute("insert into BucketStockRecord (BucketNo, PartNo, RecordType, Qty, StockBefore, StockAfter, op1) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                bucketNo, dt.Rows[0]["PartNo"], recordType, after - before, before, after, Common.Mtd.UserName);
         }
     }
 }
