@@ -87,11 +87,11 @@ namespace AutoScale.Tests
                 DataGridView dgv = Ui.Get<DataGridView>(f, "dgvWeighing");
                 Assert.Equal(new[] { "I5-M1", "I5-M2" }, Rows(dgv, "MaterialNo"));
                 Assert.Equal("I5 sugar", dgv.Rows[0].Cells["PartName"].Value);
-                Assert.Equal(0.11m, dgv.Rows[0].Cells["WeighingValue"].Value);
+                Assert.Equal(110m, dgv.Rows[0].Cells["WeighingValue"].Value);
                 Assert.Equal(true, dgv.Rows[0].Cells["IsError"].Value);
                 Assert.Equal(false, dgv.Rows[1].Cells["IsError"].Value);
                 Assert.Equal(new[] { "I5-M1", "I5-M2" }, Rows(Ui.Get<DataGridView>(f, "dgvFormula"), "MaterialNo3"));
-                Assert.Equal(5m, Ui.Get<DataGridView>(f, "dgvFormula").Rows[0].Cells["Speed2"].Value);
+                Assert.Equal(5000m, Ui.Get<DataGridView>(f, "dgvFormula").Rows[0].Cells["Speed2"].Value);
             });
             Assert.Empty(Ui.Messages);
         }
@@ -111,8 +111,8 @@ namespace AutoScale.Tests
                 DataGridViewRow wo1 = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["WorkOrderNo"].Value.ToString() == "I5-WO1");
                 if (wo1 != null && to.StartsWith("2003-07-13"))
                 {
-                    // totals in kg: formula weight x target batches, and the batches completed in the range
-                    Assert.Equal(new object[] { "I5 one", 0.3m, 3m, 0.61m, 10, 2 },
+                    // totals in grams: formula weight x target batches, and the batches completed in the range
+                    Assert.Equal(new object[] { "I5 one", 300m, 3000m, 610m, 10, 2 },
                         new[] { "FormulaName", "FormulaWt", "OrderWeight", "BatchTotalWeight", "OrderBatch", "FinishBatchNum" }.Select(c => wo1.Cells[c].Value));
                 }
             }, order, formula);
@@ -177,7 +177,7 @@ namespace AutoScale.Tests
                 Assert.Equal("微磅批次报表", lines[0]);
                 Assert.Equal("工单号：I5-WO1  批次：2  配方：I5-F1", lines[1]);
                 Assert.StartsWith("生产时间：", lines[2]);
-                Assert.Equal(new[] { "原料编号\t重量(g)", "I5-M1\t0.110000", "I5-M2\t0.200000" }, lines.Skip(3));
+                Assert.Equal(new[] { "原料编号\t重量(g)", "I5-M1\t110.000000", "I5-M2\t200.000000" }, lines.Skip(3));
 
                 // a range without orders leaves nothing to print
                 Report("1990-01-01 00:00", "1990-01-01 23:59", null, 0, f => Ui.Call(f, "btnPrint_Click", null, EventArgs.Empty));
@@ -210,7 +210,7 @@ namespace AutoScale.Tests
                 DataTable back = new DataTable();
                 back.ReadXml(path);
                 Assert.Equal(new[] { "I5-M1", "I5-M2" }, back.Rows.Cast<DataRow>().Select(r => r["MaterialNo"]));
-                Assert.Equal(0.11m, back.Rows[0]["WeighingValue"]);
+                Assert.Equal(110m, back.Rows[0]["WeighingValue"]);
                 Assert.Equal(true, back.Rows[0]["IsError"]);
                 Assert.False(new B_BatchReport().Export(Path.Combine(path, "no", "x.xml"), back));
             }

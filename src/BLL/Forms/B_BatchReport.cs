@@ -7,7 +7,8 @@ namespace AutoScale.BLL.Forms
 {
     /// <summary>
     /// 微磅批次报表: work orders with completed batches in a date range, their batches, and for one
-    /// batch its weighing records, alarms, fed barcodes and the order's formula. Weights in kg as stored.
+    /// batch its weighing records, alarms, fed barcodes and the order's formula. Weights and formula parameters in
+    /// grams (stored in kg) where the screen's columns say (g); the trace's weights stay in kg.
     /// A date range covers DateFrom up to the end of the DateTo minute. An order's formula is the
     /// newest Formula row of its FormulaCode.
     /// </summary>
@@ -25,9 +26,9 @@ namespace AutoScale.BLL.Forms
         public DataTable GetWorkOrder(ReportsModel mod)
         {
             return new DBHelper().Query(
-                "select w.WorkOrderNo, w.FormulaCode, f.FormulaName, w.FormDate, f.MaterialTotalWeight," +
-                " f.MaterialTotalWeight * w.TargetBatchNum as OrderWeight," +
-                " (select sum(b.BatchWeight) from WorkOrderBatch b where b.WorkOrderNo = w.WorkOrderNo and " + InRange + ") as BatchWeight," +
+                "select w.WorkOrderNo, w.FormulaCode, f.FormulaName, w.FormDate, f.MaterialTotalWeight * 1000 as MaterialTotalWeight," +
+                " f.MaterialTotalWeight * w.TargetBatchNum * 1000 as OrderWeight," +
+                " (select sum(b.BatchWeight) * 1000 from WorkOrderBatch b where b.WorkOrderNo = w.WorkOrderNo and " + InRange + ") as BatchWeight," +
                 " w.TargetBatchNum as OrderBatchNum, w.FinishBatchNum" +
                 " from WorkOrder w left join Formula f on f.id = (select max(id) from Formula where FormulaCode = w.FormulaCode)" +
                 " where exists (select 1 from WorkOrderBatch b where b.WorkOrderNo = w.WorkOrderNo and " + InRange + ")" +
@@ -40,7 +41,7 @@ namespace AutoScale.BLL.Forms
         public DataTable GetCompletedBatch(ReportsModel mod)
         {
             return new DBHelper().Query(
-                "select b.Batch, b.BatchWeight, b.Barcode, b.CreateTime, b.op1 from WorkOrderBatch b" +
+                "select b.Batch, b.BatchWeight * 1000 as BatchWeight, b.Barcode, b.CreateTime, b.op1 from WorkOrderBatch b" +
                 " where b.WorkOrderNo = @p2 and " + InRange + " order by b.Batch",
                 mod.DateFrom, mod.DateTo, mod.WorkOrderNo);
         }
@@ -48,7 +49,7 @@ namespace AutoScale.BLL.Forms
         public DataTable GetWeighingRecord(ReportsModel mod)
         {
             return new DBHelper().Query(
-                "select w.MaterialNo, p.PartName, w.ChannelNo, w.WeighingValue, w.IsError" +
+                "select w.MaterialNo, p.PartName, w.ChannelNo, w.WeighingValue * 1000 as WeighingValue, w.IsError" +
                 " from WeighingRecord w left join Part p on p.PartNo = w.MaterialNo" +
                 " where w.WorkOrderNo = @p0 and w.Batch = @p1 order by w.id",
                 mod.WorkOrderNo, mod.Batch);
@@ -62,7 +63,7 @@ namespace AutoScale.BLL.Forms
                 mod.WorkOrderNo + mod.Batch.ToString("0000"));
         }
 
-        /// <summary>Each weighing of the batch with the barcode of its material fed last before it (feed-in operator and time).</summary>
+        /// <summary>Each weighing of the batch (kg) with the barcode of its material fed last before it (feed-in operator and time).</summary>
         public DataTable GetTraceData(ReportsModel mod)
         {
             return new DBHelper().Query(
@@ -78,7 +79,8 @@ namespace AutoScale.BLL.Forms
         public DataTable GetWorkOrderFormula(ReportsModel mod)
         {
             return new DBHelper().Query(
-                "select e.BucketNo as ChannelNo, e.MaterialNo, p.PartName, e.MaterialWeight, fp.Speed2, fp.Speed3, fp.Inching, fp.DropDiff, fp.Tolerance" +
+                "select e.BucketNo as ChannelNo, e.MaterialNo, p.PartName, e.MaterialWeight * 1000 as MaterialWeight, fp.Speed2 * 1000 as Speed2," +
+                " fp.Speed3 * 1000 as Speed3, fp.Inching * 1000 as Inching, fp.DropDiff * 1000 as DropDiff, fp.Tolerance * 1000 as Tolerance" +
                 " from WorkOrder w join Formula f on f.id = (select max(id) from Formula where FormulaCode = w.FormulaCode)" +
                 " join FormulaEntry e on e.FormulaGUID = f.GUID left join Part p on p.PartNo = e.MaterialNo" +
                 " left join FormulaParam fp on fp.EntryID = e.EntryID" +
