@@ -23,3 +23,7 @@ INSERT INTO IO_Config (IOClass, IOGroup, IOName, IOAddress, IOValue) VALUES
   ('1', 'OTHER', 'Sample length', 'D02725', 0), ('1', 'OTHER', 'Stable time', 'D02726', 0),
   ('1', 'ManualScale', 'Manual scale tolerance', 'D02731', 0), ('1', 'ManualScale', 'Manual scale stable time', 'D02732', 0),
   ('1', 'FACTORY', 'Scale capacity', 'D02741', 0), ('1', 'FACTORY', 'Calibration weight', 'D02742', 0);
+
+-- This machine's buckets (MachineID 1 of App.config: 4 scales x 2 buckets), no material, parameters and stock 0.
+INSERT IGNORE INTO Bucket (BucketNo, MachineCode) VALUES
+  ('B01', '1'), ('B02', '1'), ('B03', '1'), ('B04', '1'), ('B05', '1'), ('B06', '1'), ('B07', '1'), ('B08', '1');

@@ -30,8 +30,12 @@ namespace AutoScale.Forms
             this.DropDiff = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Tolerance = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvPart = new System.Windows.Forms.DataGridView();
+            this.PartNo2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PartName2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBucket)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPart)).BeginInit();
             this.SuspendLayout();
             // 
             // panel1
@@ -40,7 +44,7 @@ namespace AutoScale.Forms
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(851, 44);
+            this.panel1.Size = new System.Drawing.Size(1111, 44);
             this.panel1.TabIndex = 0;
             // 
             // btnSave
@@ -71,7 +75,7 @@ namespace AutoScale.Forms
             this.Tolerance,
             this.Stock});
             this.dgvBucket.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvBucket.Location = new System.Drawing.Point(0, 44);
+            this.dgvBucket.Location = new System.Drawing.Point(260, 44);
             this.dgvBucket.Name = "dgvBucket";
             this.dgvBucket.RowHeadersVisible = false;
             this.dgvBucket.RowTemplate.Height = 23;
@@ -150,18 +154,52 @@ namespace AutoScale.Forms
             this.Stock.Name = "Stock";
             this.Stock.ReadOnly = true;
             // 
+            // dgvPart
+            // 
+            this.dgvPart.AllowUserToDeleteRows = false;
+            this.dgvPart.AllowUserToResizeRows = false;
+            this.dgvPart.BackgroundColor = System.Drawing.Color.White;
+            this.dgvPart.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvPart.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PartNo2,
+            this.PartName2});
+            this.dgvPart.Dock = System.Windows.Forms.DockStyle.Left;
+            this.dgvPart.Location = new System.Drawing.Point(0, 44);
+            this.dgvPart.Name = "dgvPart";
+            this.dgvPart.RowHeadersVisible = false;
+            this.dgvPart.RowTemplate.Height = 23;
+            this.dgvPart.Size = new System.Drawing.Size(260, 456);
+            this.dgvPart.TabIndex = 2;
+            this.dgvPart.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvPart_CellBeginEdit);
+            // 
+            // PartNo2
+            // 
+            this.PartNo2.DataPropertyName = "PartNo";
+            this.PartNo2.HeaderText = "物料编号";
+            this.PartNo2.Name = "PartNo2";
+            this.PartNo2.Width = 110;
+            // 
+            // PartName2
+            // 
+            this.PartName2.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.PartName2.DataPropertyName = "PartName";
+            this.PartName2.HeaderText = "物料名称";
+            this.PartName2.Name = "PartName2";
+            // 
             // frm_MaterialAndBucket
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(851, 500);
+            this.ClientSize = new System.Drawing.Size(1111, 500);
             this.Controls.Add(this.dgvBucket);
+            this.Controls.Add(this.dgvPart);
             this.Controls.Add(this.panel1);
             this.Name = "frm_MaterialAndBucket";
             this.Text = "物料与料斗";
             this.Load += new System.EventHandler(this.frm_MaterialAndBucket_Load);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvBucket)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPart)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -180,5 +218,8 @@ namespace AutoScale.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn DropDiff;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tolerance;
         private System.Windows.Forms.DataGridViewTextBoxColumn Stock;
+        private System.Windows.Forms.DataGridView dgvPart;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PartNo2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PartName2;
     }
 }

@@ -89,6 +89,61 @@ namespace AutoScale.Tests
             Assert.Equal(2, Convert.ToInt32(db.Scalar("select count(*) from Bucket where MachineCode='I8' and Speed2=1 and PartNo in ('I8-P1','I8-P2')")));
         }
 
+        /// <summary>On the seeded buckets of machine 1 (App.config): two new materials, one put into B01 in the same save.</summary>
+        [Fact]
+        public void MaterialAndBucket_adds_materials_and_puts_one_into_a_seeded_bucket_in_one_save()
+        {
+            const string clean = "update Bucket set PartNo=null where MachineCode='1' and PartNo like 'I18-%'; delete from Part where PartNo like 'I18-%'";
+            Common.Mtd.MachineID = "1";
+            db.Execute(clean);
+            try
+            {
+                frm_MaterialAndBucket f = new frm_MaterialAndBucket();
+                Ui.Show(f, () =>
+                {
+                    Assert.Equal(new[] { "B01", "B02", "B03", "B04", "B05", "B06", "B07", "B08" },
+                        Ui.Get<DataGridView>(f, "dgvBucket").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BucketNo"].Value.ToString()));
+                    DataTable parts = (DataTable)Ui.Get<DataGridView>(f, "dgvPart").DataSource;
+                    parts.Rows.Add("I18-P1", "Sugar");
+                    parts.Rows.Add("I18-P2", "Salt");
+                    Row(f, "B01").Cells["PartNo"].Value = "I18-P2";
+                    Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    Assert.Equal("Salt", Row(f, "B01").Cells["PartName"].Value);
+                });
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(new[] { "I18-P1 Sugar", "I18-P2 Salt" }, db.Query("select PartNo, PartName from Part where PartNo like 'I18-%' order by PartNo")
+                    .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                Assert.Equal("I18-P2", db.Scalar("select PartNo from Bucket where MachineCode='1' and BucketNo='B01'"));
+            }
+            finally
+            {
+                db.Execute(clean);
+            }
+        }
+
+        [Theory]
+        [InlineData("I8-P1")]
+        [InlineData("")]
+        public void MaterialAndBucket_refuses_an_existing_or_empty_material_number_and_saves_nothing(string partNo)
+        {
+            frm_MaterialAndBucket f = new frm_MaterialAndBucket();
+            int raised = 0;
+            f.ModifyBucketConfig += () => raised++;
+            Ui.Show(f, () =>
+            {
+                DataTable parts = (DataTable)Ui.Get<DataGridView>(f, "dgvPart").DataSource;
+                parts.Rows.Add("I8-P4", "Black");
+                parts.Rows.Add(partNo, "Again");
+                Row(f, "I8-01").Cells["PartNo"].Value = "I8-P4";
+                Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
+            });
+            Assert.Single(Ui.Messages);
+            Assert.Contains(partNo, Ui.Messages[0]);
+            Assert.Equal(0, raised);
+            Assert.Equal("Red 0", db.Scalar("select concat(group_concat(PartName), ' ', sum(PartNo='I8-P4')) from Part where PartNo in ('I8-P1', 'I8-P4')"));
+            Assert.Equal("I8-P1", db.Scalar("select PartNo from Bucket where MachineCode='I8' and BucketNo='I8-01'"));
+        }
+
         [Fact]
         public void TankStorageAdd_adds_kg_and_writes_stock_in_record()
         {

@@ -40,6 +40,23 @@ namespace AutoScale.BLL.Forms
         }
 
         /// <summary>
+        /// 保存物料: the added rows become new materials, the changed rows get their new name, in one transaction.
+        /// </summary>
+        public void SaveParts(DataTable dt)
+        {
+            new DBHelper().Transaction(db =>
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    if (dr.RowState == DataRowState.Added)
+                        db.Execute("insert into Part (PartNo, PartName) values (@p0, @p1)", dr["PartNo"].ToString().Trim(), dr["PartName"].ToString().Trim());
+                    else
+                        db.Execute("update Part set PartName=@p0 where PartNo=@p1", dr["PartName"].ToString().Trim(), dr["PartNo"]);
+                }
+            });
+        }
+
+        /// <summary>
         /// 料斗入库: stock grows by qty kg, stock-in record (type 1).
         /// </summary>
         public void AddStock(string bucketNo, decimal qty)
