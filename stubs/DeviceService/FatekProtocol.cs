@@ -3,7 +3,8 @@
 // (the PLC stand-in, stubs/PlcStandIn) and raises the completion event on a worker thread:
 //   "<station> R <addr> <addr> ..."      reply "OK <addr>=<hex> ..."   → ReadMixedDataComplete(address → hex value)
 //   "<station> W <addr>=<hex> ..."       reply "OK" or "ERR <code>"    → WriteMixedDataComplete(address → "0" or the code)
-// A read the PLC refuses, or a request that cannot reach it, raises nothing and is written to the error log.
+// A read the PLC refuses or that cannot reach it raises nothing and is written to the error log; a write that
+// cannot reach it is logged and completes with the code "-1" for every address.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,10 +54,11 @@ namespace DeviceService
                 for (int i = 0; i < addressValuePairs.GetLength(0); i++)
                     results[addressValuePairs[i, 0]] = code;
                 WriteMixedDataComplete?.Invoke(this, results);
-            });
+            }, new[] { "ERR", "-1" });
         }
 
-        private void Send(string ip, int port, string request, Action<string[]> onReply)
+        /// <summary>Sends the request and hands its reply to onReply; when it fails, onReply gets failure when one is given.</summary>
+        private void Send(string ip, int port, string request, Action<string[]> onReply, string[] failure = null)
         {
             ThreadPool.QueueUserWorkItem(state =>
             {
@@ -79,6 +81,7 @@ namespace DeviceService
                 catch (Exception ex)
                 {
                     Common.Log.GetIns().WriteErrorLog(ex, Common.Log.LogType.Plc);
+                    if (failure != null) onReply(failure);
                 }
             });
         }

@@ -1,7 +1,8 @@
 // Stand-in for the OPC micro-scale library and the OPC server through which it commands the
 // weighing machine. It is a plain stand-in with no machine behind it: it holds the state the main
-// window reads in fields (running state Stopped, the current work order, the last formula written)
-// and shows it as text.
+// window reads in fields (running state Stopped, the current work order, the last formula written),
+// and the auto/manual mode (AUTO at start) in a notify object the function buttons bind to; it shows them as text.
+using System.ComponentModel;
 using System.Windows.Controls;
 using AutoScale.Business.CustomModel;
 using OPC.MicroScale.Business.Common.SystemManage.SystemClass;
@@ -62,6 +63,24 @@ namespace OPC.MicroScale.Business.CustomModel
         public decimal Tolerance { get; set; }
         public int ConduitSerialNo { get; set; }
     }
+
+    /// <summary>The machine parameters the function buttons bind to: AutoMode, which AutoManualMode() flips.</summary>
+    public class MachineParametersNotify : INotifyPropertyChanged
+    {
+        private bool autoMode = true;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool AutoMode
+        {
+            get { return autoMode; }
+            set
+            {
+                autoMode = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("AutoMode"));
+            }
+        }
+    }
 }
 
 namespace OPC.MicroScale.Business.CustomMachine
@@ -80,7 +99,7 @@ namespace OPC.MicroScale.Business.CustomMachine
 
         public object MeasuringRealValue { get; } = new object();
         public object Alarm { get; } = new object();
-        public object MachineParametersNotify { get; } = new object();
+        public MachineParametersNotify MachineParametersNotify { get; } = new MachineParametersNotify();
         public object bucketRealValueNotify { get; } = new object();
         public object BarcodeNotify { get; } = new object();
 
@@ -88,7 +107,6 @@ namespace OPC.MicroScale.Business.CustomMachine
         public RunningState MState { get { return runningState; } }
         public WorkOrderModel CurrentWorkOrder { get; } = new WorkOrderModel();
         private FormulaDetailModel lastFormula;
-        private bool autoMode;
 
         protected readonly SystemSetting setting;
         private readonly TextBlock tbState = new TextBlock();
@@ -108,7 +126,7 @@ namespace OPC.MicroScale.Business.CustomMachine
 
         public void PCControlReset() { runningState = RunningState.Stopped; ShowState(); }
 
-        public void AutoManualMode() { autoMode = !autoMode; ShowState(); }
+        public void AutoManualMode() { MachineParametersNotify.AutoMode = !MachineParametersNotify.AutoMode; ShowState(); }
 
         public void UpdateWorkOrderBatch(string workOrderNo, int batch, bool flag)
         {
@@ -125,7 +143,7 @@ namespace OPC.MicroScale.Business.CustomMachine
         private void ShowState()
         {
             tbState.Text = string.Format("OPC stand-in: {0}, {1}, order {2} batch {3}, formula {4}, operator {5}", runningState,
-                autoMode ? "AUTO" : "MANUAL", CurrentWorkOrder.WorkOrderNo, CurrentWorkOrder.CurrentBatch,
+                MachineParametersNotify.AutoMode ? "AUTO" : "MANUAL", CurrentWorkOrder.WorkOrderNo, CurrentWorkOrder.CurrentBatch,
                 lastFormula == null ? "" : lastFormula.FormulaNo, setting.OperatorID);
         }
     }

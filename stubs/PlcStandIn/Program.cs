@@ -40,7 +40,6 @@ namespace PlcStandIn
                 else registers[args[i].Split('=')[0]] = args[i].Split('=')[1];
             }
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             Console.WriteLine("PLC stand-in listening on 127.0.0.1:{0}, station {1}", port, station);
             while (true)

@@ -1,6 +1,7 @@
 // Stand-in for the sign-in service library (user authority management). It signs nobody in by
 // itself: Mtd.UserName stays "" until something sets it, Login() only calls the registered init
-// callback, and CheckAuth grants an action only to a set user name.
+// callback, and CheckAuth grants an action only to a set user name and then calls the registered check
+// callback, except from within that callback (which may check again).
 using System;
 
 namespace UserAuthorityManagementWinform.Common
@@ -17,6 +18,7 @@ namespace UserAuthorityManagementWinform.BLL
     {
         private static Action<string[]> authCheck;
         private static Action<string[]> authInit;
+        private static bool inCheck;
 
         public void SetFormAuthCheckDelegentEvent(Action<string[]> callback)
         {
@@ -36,7 +38,12 @@ namespace UserAuthorityManagementWinform.BLL
         public bool CheckAuth(string menuCode, string action)
         {
             bool ok = !string.IsNullOrEmpty(Common.Mtd.UserName);
-            if (authCheck != null) authCheck(new[] { menuCode, action });
+            if (authCheck != null && !inCheck)
+            {
+                inCheck = true;
+                try { authCheck(new[] { menuCode, action }); }
+                finally { inCheck = false; }
+            }
             return ok;
         }
     }

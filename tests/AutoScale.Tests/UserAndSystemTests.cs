@@ -187,6 +187,23 @@ namespace AutoScale.Tests
         }
 
         [Fact]
+        public void A_factory_save_with_no_PLC_listening_shows_the_failure_and_raises_nothing()
+        {
+            Common.Mtd.FunctionType = 0;
+            Common.Mtd.MachineType = 8;
+            frm_FactoryConfig f = new frm_FactoryConfig();
+            bool raised = false;
+            f.ModifyFactoryConfig += () => raised = true;
+            Ui.Show(f, () =>
+            {
+                Ui.Get<ToolStripMenuItem>(f, "tsmiSave").PerformClick();
+                Assert.True(Ui.WaitFor(() => Ui.Messages.Count > 0));
+            });
+            Assert.Equal(new[] { "执行失败" }, Ui.Messages);
+            Assert.False(raised);
+        }
+
+        [Fact]
         public void A_factory_write_the_PLC_refuses_shows_the_failure_and_raises_nothing()
         {
             using (Plc plc = new Plc("-p", "D02742", "D02741=00FA", "D02742=0064"))
