@@ -20,12 +20,6 @@ namespace AutoScale.Forms
             SetLanguage();
         }
 
-        private string GetText(string code, string text)
-        {
-            DataRow[] dr = dtLang.Select("ControlName='" + code + "'");
-            return dr.Length > 0 ? dr[0]["ControlText"].ToString() : text;
-        }
-
         /// <summary>
         /// 清理: rows made before the start of the chosen day go; the day itself stays.
         /// </summary>

@@ -50,12 +50,6 @@ namespace AutoScale.Forms
             }
         }
 
-        private string GetText(string code, string text)
-        {
-            DataRow[] dr = dtLang.Select("ControlName='" + code + "'");
-            return dr.Length > 0 ? dr[0]["ControlText"].ToString() : text;
-        }
-
         /// <summary>
         /// Reads every address of the grid; the reply is bound on the form's thread.
         /// </summary>

@@ -36,12 +36,6 @@ namespace AutoScale.Forms
             }
         }
 
-        private string GetText(string code, string text)
-        {
-            DataRow[] dr = dtLang.Select("ControlName='" + code + "'");
-            return dr.Length > 0 ? dr[0]["ControlText"].ToString() : text;
-        }
-
         /// <summary>
         /// 结束工单: state 3, target = finished batches, then the main window's list reloads.
         /// </summary>

@@ -24,12 +24,6 @@ namespace AutoScale.Forms
             SetLanguage();
         }
 
-        private string GetText(string code, string text)
-        {
-            DataRow[] dr = dtLang.Select("ControlName='" + code + "'");
-            return dr.Length > 0 ? dr[0]["ControlText"].ToString() : text;
-        }
-
         /// <summary>
         /// 登录
         /// </summary>

@@ -46,12 +46,6 @@ namespace AutoScale.Forms
             }
         }
 
-        private string GetText(string code, string text)
-        {
-            DataRow[] dr = dtLang.Select("ControlName='" + code + "'");
-            return dr.Length > 0 ? dr[0]["ControlText"].ToString() : text;
-        }
-
         /// <summary>
         /// 新增
         /// </summary>

@@ -35,6 +35,13 @@ namespace AutoScale.Forms.frmTemplates
             base.OnLoad(e);
         }
 
+        /// <summary>The language text of the message code, or text when the language has none.</summary>
+        protected string GetText(string code, string text)
+        {
+            DataRow[] dr = dtLang.Select("ControlName='" + code + "'");
+            return dr.Length > 0 ? dr[0]["ControlText"].ToString() : text;
+        }
+
         protected void SetLanguage()
         {
             foreach (DataRow dr in dtLang.Rows)
