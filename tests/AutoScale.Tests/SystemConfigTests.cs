@@ -20,7 +20,7 @@ namespace AutoScale.Tests
         private const int Port = 19600;
 
         /// <summary>The PLC stand-in, started with the given arguments and stopped on Dispose.</summary>
-        private sealed class Plc : IDisposable
+        internal sealed class Plc : IDisposable
         {
             private readonly Process process;
 

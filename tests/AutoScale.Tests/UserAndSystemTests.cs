@@ -114,35 +114,6 @@ namespace AutoScale.Tests
             Assert.Equal("old", Password("I11-U2"));
         }
 
-        /// <summary>The PLC stand-in on Device.xml's port, started with the given arguments and stopped on Dispose.</summary>
-        private sealed class Plc : IDisposable
-        {
-            private readonly Process process;
-
-            public Plc(params string[] args)
-            {
-                string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/PlcStandIn/bin/Release/net48/PlcStandIn.exe"));
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 19600 " + string.Join(" ", args)) { UseShellExecute = false, RedirectStandardOutput = true });
-                Assert.StartsWith("PLC stand-in listening", process.StandardOutput.ReadLine());
-            }
-
-            public string Ask(string request)
-            {
-                using (TcpClient client = new TcpClient("127.0.0.1", 19600))
-                {
-                    new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" }.WriteLine(request);
-                    return new StreamReader(client.GetStream()).ReadLine();
-                }
-            }
-
-            public void Dispose()
-            {
-                process.Kill();
-                process.WaitForExit();
-                process.Dispose();
-            }
-        }
-
         private static bool Shows(DataGridView grid, string address, decimal value)
         {
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((DataRowView)r.DataBoundItem)["IOAddress"].ToString() == address);
@@ -178,7 +149,7 @@ namespace AutoScale.Tests
         [Fact]
         public void Factory_values_are_read_from_the_PLC_and_saved_to_it()
         {
-            using (Plc plc = new Plc("D02741=00FA", "D02742=0064"))
+            using (SystemConfigTests.Plc plc = new SystemConfigTests.Plc("D02741=00FA", "D02742=0064"))
             {
                 Assert.True(SaveFactory("30.5", "12"));
                 Assert.Equal(new[] { "执行成功" }, Ui.Messages);
@@ -206,7 +177,7 @@ namespace AutoScale.Tests
         [Fact]
         public void A_factory_write_the_PLC_refuses_shows_the_failure_and_raises_nothing()
         {
-            using (Plc plc = new Plc("-p", "D02742", "D02741=00FA", "D02742=0064"))
+            using (SystemConfigTests.Plc plc = new SystemConfigTests.Plc("-p", "D02742", "D02741=00FA", "D02742=0064"))
             {
                 Assert.False(SaveFactory("30.5", "12"));
                 Assert.Equal(new[] { "执行失败" }, Ui.Messages);
