@@ -279,6 +279,13 @@ namespace AutoScale.Forms
         {
             try
             {
+                // Replies arrive on the network thread, and the tables may already be bound to the
+                // grids, so the rows are changed on the thread that owns the grids.
+                if (InvokeRequired)
+                {
+                    Invoke(new System.Action(() => bindPLCValues(IOValues, strGroup)));
+                    return;
+                }
                 switch (strGroup)
                 {
                     case "InchOn":
@@ -296,8 +303,7 @@ namespace AutoScale.Forms
                                 dr["IOValue"] = 0;
                             }                            
                         }
-                        // The rows are changed first, and only the binding goes through Invoke,
-                        // which runs it on the thread that owns the grid.
+                        // Already on the grid's thread here, so this Invoke runs the binding at once.
                         dgvInchOn.Invoke(new System.Action(() =>
                         {
                             dgvInchOn.AutoGenerateColumns = false;
@@ -517,6 +523,11 @@ namespace AutoScale.Forms
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    Invoke(new System.Action(() => bindMSPLCValues(IOValues, strGroup)));
+                    return;
+                }
                 switch (strGroup)
                 {                    
                     case "ManualScale":

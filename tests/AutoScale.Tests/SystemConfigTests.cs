@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using AutoScale.DAL;
 using AutoScale.Forms;
@@ -72,6 +73,15 @@ namespace AutoScale.Tests
             return row != null && row.Cells[2].Value is decimal && (decimal)row.Cells[2].Value == value;
         }
 
+        /// <summary>Tells afterwards whether a row of the table changed off the thread of the test's steps, the grids' thread.</summary>
+        private static Func<bool> ChangedOffUi(DataTable table)
+        {
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            bool off = false;
+            table.ColumnChanged += (s, a) => off |= Thread.CurrentThread.ManagedThreadId != ui;
+            return () => off;
+        }
+
         /// <summary>Types the text into the address's value cell and presses Enter (Mono has no ContainerControl.Validate to commit an open edit).</summary>
         private static void Type(DataGridView grid, string address, string text)
         {
@@ -120,6 +130,7 @@ namespace AutoScale.Tests
                 {
                     DataGridView grid = Ui.Get<DataGridView>(f, "dgvOther");
                     Assert.True(Ui.WaitFor(() => Shows(grid, "D02726", 12.5m)));
+                    Func<bool> offUi = ChangedOffUi(Ui.Get<DataTable>(f, "dtOther"));
                     Type(grid, "D02725", "3.7");
                     Type(grid, "D02726", "20.55");
                     Save(f, "dgvOther", "dgvOther_MouseDown");
@@ -127,6 +138,7 @@ namespace AutoScale.Tests
                     // Tenths, cut to whole tenths on the way out; D02725 in hundredths.
                     Assert.Equal("OK D02725=0172 D02726=00CD", plc.Ask("1 R D02725 D02726"));
                     Assert.True(Ui.WaitFor(() => Shows(grid, "D02726", 20.5m) && Shows(grid, "D02725", 3.7m)));
+                    Assert.False(offUi());
                 });
             }
         }
@@ -165,7 +177,16 @@ namespace AutoScale.Tests
                     Assert.True(Ui.WaitFor(() => Shows(Ui.Get<DataGridView>(f, "dgvOther"), "D02726", 12.5m)));
                     Assert.Equal(shown, Ui.Get<TabControl>(f, "tabControl1").TabPages.Contains(Ui.Get<TabPage>(f, "tabPage5")));
                     if (shown)
-                        Assert.True(Ui.WaitFor(() => Shows(Ui.Get<DataGridView>(f, "dgvManualScale"), "D02731", 5m)));
+                    {
+                        DataGridView grid = Ui.Get<DataGridView>(f, "dgvManualScale");
+                        Assert.True(Ui.WaitFor(() => Shows(grid, "D02731", 5m)));
+                        Func<bool> offUi = ChangedOffUi(Ui.Get<DataTable>(f, "dtManualScale"));
+                        Type(grid, "D02731", "7.55");
+                        Save(f, "dgvManualScale", "dgvManualScale_MouseDown");
+                        Assert.True(Ui.WaitFor(() => Ui.Messages.Contains("I6 saved")));
+                        Assert.True(Ui.WaitFor(() => Shows(grid, "D02731", 7.5m)));
+                        Assert.False(offUi());
+                    }
                     else
                         Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvManualScale").Rows.Count);
                 });
