@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Configuration;
+using System.Text.RegularExpressions;
 using Common;
 using AutoScale.Model;
 using AutoScale.BLL.Forms;
@@ -224,9 +225,10 @@ namespace AutoScale.Forms
             else
             {
                 DataView dv = new DataView(dtFormula);
-                // Quotes are doubled so a code with an apostrophe stays a valid filter literal.
+                // Quotes are doubled so a code with an apostrophe stays a valid filter literal, and
+                // *, %, [ and ] are bracketed so they match as themselves.
                 // The match is a contains search on FormulaCode.
-                dv.RowFilter = "FormulaCode like '%" + strFormulaNo.Replace("'", "''") + "%'";
+                dv.RowFilter = "FormulaCode like '%" + Regex.Replace(strFormulaNo.Replace("'", "''"), @"[*%\[\]]", "[$0]") + "%'";
                 dgvFormula.DataSource = dv;
             }
         }

@@ -133,6 +133,9 @@ namespace AutoScale.Tests
                 Assert.Equal(new[] { "I3-F1", "I3-F2" }, Codes(g));
                 Ui.Get<TextBox>(f, "txtFormulaQuery").Text = "F2";
                 Assert.Equal(new[] { "I3-F2" }, Codes(g));
+                // Wildcard and bracket characters are matched as they are.
+                Ui.Get<TextBox>(f, "txtFormulaQuery").Text = "F*[2";
+                Assert.Empty(Codes(g));
             });
         }
 
