@@ -776,6 +776,13 @@ namespace AutoScale.UserControls
         private void UserControl_Unloaded(object sender, RoutedEventArgs e)
         {
             ReadBucketState = false;
+            // The scanner port is opened again by the next Loaded.
+            if (nrs != null)
+            {
+                nrs.DataReceived -= nrs_DataReceived;
+                nrs.Close();
+                nrs = null;
+            }
         }
 
         #endregion

@@ -34,6 +34,12 @@ namespace DeviceService
             }
         }
 
+        /// <summary>Closes the port.</summary>
+        public void Close()
+        {
+            port.Close();
+        }
+
         private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             buffer += port.ReadExisting();
