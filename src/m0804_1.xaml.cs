@@ -191,7 +191,7 @@ namespace AutoScale
 
         /// <summary>
         /// The formula picked by hand is converted to the scale's detail model and written to the
-        /// machine. Exceptions here are swallowed.
+        /// machine. Exceptions here are logged.
         /// </summary>
         void ct_FormualToChoose(object obj)
         {
@@ -228,8 +228,9 @@ namespace AutoScale
                 });
                 frm_ManualChooseFormula.ShowDialog();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Common.Log.GetIns().WriteErrorLog(ex, Common.Log.LogType.Updating);
             }
         }
 

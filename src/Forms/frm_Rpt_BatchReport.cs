@@ -398,6 +398,7 @@ namespace AutoScale.Forms
                     frm_Rpt_WorkOrderBatch_ChooseColumn frmChooseColumn = new frm_Rpt_WorkOrderBatch_ChooseColumn(DicColumnsAll);
                     frmChooseColumn.ChooseColumnCompleted += frm_ChooseColumnCompleted;
                     frmChooseColumn.ShowDialog();
+                    frmChooseColumn.Dispose();
                 }
             }
             catch (Exception ex)
