@@ -19,14 +19,17 @@ namespace AutoScale.Tests
         {
             Messages.Clear();
             Exception failure = null;
+            bool done = false;
             Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) => CloseMessageBoxes();
+            // Mono ignores a close while a message box of another thread is still the active or
+            // a disabling modal form, so the form is asked again on each tick until it closes.
+            closer.Tick += (s, e) => { CloseMessageBoxes(); if (done) form.Close(); };
             closer.Start();
             form.Shown += (s, e) => form.BeginInvoke(new Action(() =>
             {
                 try { steps(); }
                 catch (Exception ex) { failure = ex; }
-                finally { form.Close(); }
+                finally { done = true; form.Close(); }
             }));
             try { form.ShowDialog(); }
             finally { closer.Stop(); closer.Dispose(); form.Dispose(); }
