@@ -3215,11 +3215,11 @@ namespace AutoScale.Business.PropertyUI
                     // on an entry, every other machine-wide alarm on that entry matches it and is
                     // neither listed nor written. A timeout (type 1) and a tolerance alarm (type
                     // 2) on the same channel are tracked separately.
-                    AlarmInformationModel AlarmMassage = MicroScale.qScaleSchedulingModels.ElementAt(indexScale).listAlarmInformationModels.Where(w => w.ChannelNo == strChannelNo && w.AlarmType == AlarmType).FirstOrDefault();
+                    AlarmInformationModel listedAlarm = MicroScale.qScaleSchedulingModels.ElementAt(indexScale).listAlarmInformationModels.Where(w => w.ChannelNo == strChannelNo && w.AlarmType == AlarmType).FirstOrDefault();
                     // Only a first occurrence reaches the database. Clearing a flag never removes
                     // its list entry here, so raising the same alarm again on the same job writes
                     // nothing.
-                    if (AlarmMassage == null)
+                    if (listedAlarm == null)
                     {
                         // A check-weight alarm (type 3) on NO.01 is never added to the list. It
                         // therefore never matches on a later call, and every rise of it is written
@@ -3249,7 +3249,7 @@ namespace AutoScale.Business.PropertyUI
                             // number followed by the batch padded to four digits: batch 7 gives
                             // WorkOrderNo + "0007", batch 123 gives WorkOrderNo + "0123". Batches
                             // above 9999 simply use more digits.
-                            bool flag = new B_Alarm().AddAlarm(new AlarmModel
+                            new B_Alarm().AddAlarm(new AlarmModel
                             {
                                 AlarmCode = AlarmType.ToString(),
                                 AlarmMsg = AlarmCode,
