@@ -77,7 +77,7 @@ namespace AutoScale.Forms
         /// <summary>
         /// 获取配方数据并绑定至窗体表格
         /// </summary>
-        private void BindFormula(string s)
+        private void BindFormula(string formulaCode)
         {
             try
             {
@@ -89,10 +89,10 @@ namespace AutoScale.Forms
                 dgvFormula.DataSource = dtFormula;
                 foreach (DataGridViewRow drv in dgvFormula.Rows)
                 {
-                    // After rebinding, the row whose code equals s is reselected, so the entry
-                    // list reloads for that recipe. When s matches no row, nothing is selected by
+                    // After rebinding, the row whose code equals formulaCode is reselected, so the entry
+                    // list reloads for that recipe. When formulaCode matches no row, nothing is selected by
                     // this loop.
-                    if ((drv.Cells["FormulaCode"].Value.ToString()) == s)
+                    if ((drv.Cells["FormulaCode"].Value.ToString()) == formulaCode)
                     {
                         drv.Selected = true;
                         break;
@@ -131,8 +131,8 @@ namespace AutoScale.Forms
             fm.FormulaName = dgvFormula.SelectedRows[0].Cells["FormulaName"].Value.ToString();
             fm.FormulaVersion = dgvFormula.SelectedRows[0].Cells["FormulaVersion"].Value.ToString();
             DataRow[] drlang = dtLang.Select("ControlName='W0044'");
-            string st1 = drlang.Length > 0 ? drlang[0]["ControlText"].ToString() : "确定删除配方:";
-            if (MessageBox.Show(st1 + fm.FormulaCode + "?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            string confirmText = drlang.Length > 0 ? drlang[0]["ControlText"].ToString() : "确定删除配方:";
+            if (MessageBox.Show(confirmText + fm.FormulaCode + "?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -149,8 +149,8 @@ namespace AutoScale.Forms
                 else
                 {
                     DataRow[] drlang1 = dtLang.Select("ControlName='W0045'");
-                    string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "该配方已关联生产资料,无法删除!";
-                    MessageBox.Show(mls5);
+                    string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "该配方已关联生产资料,无法删除!";
+                    MessageBox.Show(msg);
                     return;
                 }
             }
@@ -217,7 +217,7 @@ namespace AutoScale.Forms
 
         private void txtFormulaQuery_TextChanged(object sender, EventArgs e)
         {
-            string strFormulaNo = txtFormulaQuery.Text.Trim().ToString();
+            string strFormulaNo = txtFormulaQuery.Text.Trim();
             if (string.IsNullOrEmpty(strFormulaNo))
             {
                 dgvFormula.DataSource = dtFormula;
@@ -285,10 +285,10 @@ namespace AutoScale.Forms
                     B_Formula Bfa = new B_Formula();
                     // The import returns the number of recipes imported, which is shown with the
                     // message below.
-                    int k = Bfa.ImportFormula(dt);
+                    int count = Bfa.ImportFormula(dt);
                     DataRow[] drlang1 = dtLang.Select("ControlName='W0177'");
-                    string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "个配方导入成功";
-                    MessageBox.Show(k + " " + mls5);
+                    string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "个配方导入成功";
+                    MessageBox.Show(count + " " + msg);
                     this.BindFormula(SelectedFormulaNo);
 
                 }
@@ -316,8 +316,8 @@ namespace AutoScale.Forms
                     if (result != null && result.ToList().Count > 0)
                     {
                         DataRow[] drlang1 = dtLang.Select("ControlName='W0583'");
-                        string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "配方明细中有料桶编号为空数据";
-                        MessageBox.Show(mls5);
+                        string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "配方明细中有料桶编号为空数据";
+                        MessageBox.Show(msg);
                         return;
                     }
                     // Approval is also refused while any entry has ParamID -1.
@@ -325,8 +325,8 @@ namespace AutoScale.Forms
                     if (result != null && result.ToList().Count > 0)
                     {
                         DataRow[] drlang1 = dtLang.Select("ControlName='W0584'");
-                        string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "配方明细中有参数为空数据";
-                        MessageBox.Show(mls5);
+                        string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "配方明细中有参数为空数据";
+                        MessageBox.Show(msg);
                         return;
                     }
                 }
@@ -372,8 +372,8 @@ namespace AutoScale.Forms
             try
             {
                 DataRow[] drlang1 = dtLang.Select("ControlName='W0046'");
-                string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "确定删除该配方项?";
-                if (MessageBox.Show(mls5, "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
+                string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "确定删除该配方项?";
+                if (MessageBox.Show(msg, "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
                 FormulaEntryParamModel pe = new FormulaEntryParamModel();
                 pe.EntryID = int.Parse(dgvFormulaEntry.SelectedRows[0].Cells["EntryID"].Value.ToString());
                 pe.ParamID = int.Parse(dgvFormulaEntry.SelectedRows[0].Cells["ParamID"].Value.ToString());
@@ -413,16 +413,16 @@ namespace AutoScale.Forms
                         if (dgvr.Cells["MaterialNo"].Value == null || string.IsNullOrEmpty(dgvr.Cells["MaterialNo"].Value.ToString()))
                         {
                             DataRow[] drlang1 = dtLang.Select("ControlName='W0027'");
-                            string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "物料编号不可为空";
-                            MessageBox.Show(mls5);
+                            string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "物料编号不可为空";
+                            MessageBox.Show(msg);
 
                             return;
                         }
                         if (dgvr.Cells["MaterialWeight"].Value == null || !mt.isFloat(dgvr.Cells["MaterialWeight"].Value.ToString()))
                         {
                             DataRow[] drlang1 = dtLang.Select("ControlName='W0047'");
-                            string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的重量值";
-                            MessageBox.Show(mls5);
+                            string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的重量值";
+                            MessageBox.Show(msg);
 
                             return;
                         }
@@ -434,32 +434,32 @@ namespace AutoScale.Forms
                             if (!mt.isFloat(dgvr.Cells["Speed2"].Value.ToString()))
                             {
                                 DataRow[] drlang1 = dtLang.Select("ControlName='W0048'");
-                                string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的二段速";
-                                MessageBox.Show(mls5);
+                                string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的二段速";
+                                MessageBox.Show(msg);
 
                                 return;
                             }
                             if (!mt.isFloat(dgvr.Cells["Speed3"].Value.ToString()))
                             {
                                 DataRow[] drlang1 = dtLang.Select("ControlName='W0049'");
-                                string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的三段速";
-                                MessageBox.Show(mls5);
+                                string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的三段速";
+                                MessageBox.Show(msg);
 
                                 return;
                             }
                             if (!mt.isFloat(dgvr.Cells["DropDiff"].Value.ToString()))
                             {
                                 DataRow[] drlang1 = dtLang.Select("ControlName='W0051'");
-                                string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的落差值";
-                                MessageBox.Show(mls5);
+                                string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的落差值";
+                                MessageBox.Show(msg);
 
                                 return;
                             }
                             if (!mt.isFloat(dgvr.Cells["Inching"].Value.ToString()))
                             {
                                 DataRow[] drlang1 = dtLang.Select("ControlName='W0052'");
-                                string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的寸动值";
-                                MessageBox.Show(mls5);
+                                string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的寸动值";
+                                MessageBox.Show(msg);
 
                                 return;
                             }
@@ -467,8 +467,8 @@ namespace AutoScale.Forms
                         if (!mt.isFloat(dgvr.Cells["Tolerance"].Value.ToString()))
                         {
                             DataRow[] drlang1 = dtLang.Select("ControlName='W0050'");
-                            string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的超差值";
-                            MessageBox.Show(mls5);
+                            string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "请输入正确格式的超差值";
+                            MessageBox.Show(msg);
 
                             return;
                         }
@@ -478,14 +478,14 @@ namespace AutoScale.Forms
                         if (!string.IsNullOrEmpty(list.Find(o => o == dgvr.Cells["MaterialNo"].Value.ToString())))
                         {
                             DataRow[] drlang1 = dtLang.Select("ControlName='W0053'");
-                            string mls5 = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "配方中有重复料号";
-                            MessageBox.Show(mls5);
+                            string msg = drlang1.Length > 0 ? drlang1[0]["ControlText"].ToString() : "配方中有重复料号";
+                            MessageBox.Show(msg);
                             return;
                         }
                         list.Add(dgvr.Cells["MaterialNo"].Value.ToString());
                     }
                 }
-                List<AutoScale.Model.FormulaEntryParamModel> list2 = new List<FormulaEntryParamModel>();
+                List<AutoScale.Model.FormulaEntryParamModel> entryParams = new List<FormulaEntryParamModel>();
                 DataView dv = new DataView(dtFormulaEntry);
                 // Only rows edited since the entry table was loaded are in this view. Unchanged
                 // rows are not sent, and neither are rows in the Added or Deleted state.
@@ -495,7 +495,7 @@ namespace AutoScale.Forms
                     FormulaEntryParamModel PE = new FormulaEntryParamModel();
                     PE.EntryID = int.Parse(drv["EntryID"].ToString());
                     PE.ParamID = int.Parse(drv["ParamID"].ToString());
-                    PE.FormulaCode = txtFormulaCode.Text.ToString();
+                    PE.FormulaCode = txtFormulaCode.Text;
                     PE.MaterialNo = drv["MaterialNo"].ToString();
                     // The grid shows grams and the model stores kilograms, so every value is
                     // divided by 1000. For example, 1250 g is stored as 1.25 kg. Tolerance and the
@@ -524,7 +524,7 @@ namespace AutoScale.Forms
                         PE.DropDiff = 1;
                         PE.Inching = 1;
                     }
-                    list2.Add(PE);
+                    entryParams.Add(PE);
                 }
                 FormulaModel fm = new FormulaModel();
                 fm.GUID = txtFormulaCode.Tag.ToString();
@@ -540,7 +540,7 @@ namespace AutoScale.Forms
                     }
                 }
                 fm.MaterialTotalWeight = MFormulaTotalWeight / 1000;
-                Bfa.SaveFormulaEntryParam(list2, fm);
+                Bfa.SaveFormulaEntryParam(entryParams, fm);
                 this.SelectedFormulaNo = txtFormulaCode.Text;
                 BindFormula(SelectedFormulaNo);
             }
@@ -561,12 +561,12 @@ namespace AutoScale.Forms
                 if (dgvFormulaEntry.Columns[e.ColumnIndex].Name != "MaterialNo") return;
                 if (dgvFormulaEntry[e.ColumnIndex, e.RowIndex].Value == null) return;
                 FormulaEntryParamModel fe = new FormulaEntryParamModel();
-                string str = dgvFormulaEntry[e.ColumnIndex, e.RowIndex].Value.ToString();
+                string materialNo = dgvFormulaEntry[e.ColumnIndex, e.RowIndex].Value.ToString();
                 Common.Mtd mt = new Common.Mtd();
                 //读取已存在的数据
                 DataView dv = new DataView(dtFormulaEntry);
                 // Quotes are doubled here for the same reason as in the formula filter.
-                dv.RowFilter = "MaterialNo='" + str.Replace("'", "''") + "'";
+                dv.RowFilter = "MaterialNo='" + materialNo.Replace("'", "''") + "'";
                 // Only rows as they were loaded are searched, so values the user has typed but not
                 // saved are not used as the source. If no loaded row has this material, the
                 // machine info is searched by PartNo. If that also fails, the bucket is left empty
@@ -586,7 +586,7 @@ namespace AutoScale.Forms
                 {
                     //读取新建的数据
                     DataView dv1 = new DataView(dtMachineInfo);
-                    dv1.RowFilter = "PartNo='" + str.Replace("'", "''") + "'";
+                    dv1.RowFilter = "PartNo='" + materialNo.Replace("'", "''") + "'";
                     if (dv1.Count > 0)
                     {
                         strBucket = dv1[0]["BucketNo"].ToString();

@@ -38,8 +38,8 @@ namespace AutoScale.Forms
         /// </summary>
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            Qmbm.Barcode = txtBarcode.Text.Trim().ToString();
-            Qmbm.MaterialNo = txtPn.Text.Trim().ToString();
+            Qmbm.Barcode = txtBarcode.Text.Trim();
+            Qmbm.MaterialNo = txtPn.Text.Trim();
 
             // If neither used-state box is ticked, the not-in-bucket box is forced on. This keeps
             // the state list below from ever being empty; an empty "in ()" would be an invalid

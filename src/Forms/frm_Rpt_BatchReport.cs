@@ -99,8 +99,7 @@ namespace AutoScale.Forms
                 B_WordBank bw = new B_WordBank();
                 cbDateRange.DisplayMember = "WordName";
                 cbDateRange.ValueMember = "WordCode";
-                DataTable dt = bw.GetWords("DateRange", 3);
-                cbDateRange.DataSource = dt;
+                cbDateRange.DataSource = bw.GetWords("DateRange", 3);
             }
             catch
             {
@@ -337,10 +336,10 @@ namespace AutoScale.Forms
                 ds.Tables.Add(dt);
 
                 //标题 工单号：{0}  批次：{1}  配方：{2}
-                string strT = string.Format(W0705, dgvWO.SelectedRows[0].Cells["WorkOrderNo"].Value.ToString(),
+                string subTitle = string.Format(W0705, dgvWO.SelectedRows[0].Cells["WorkOrderNo"].Value.ToString(),
                     dgvBatch.SelectedRows[0].Cells["Batch"].Value.ToString(), dgvWO.SelectedRows[0].Cells["FormulaCode"].Value.ToString());
 
-                MyDLL.TakeOver(ds, W0704, strT, W0706);
+                MyDLL.TakeOver(ds, W0704, subTitle, W0706);
             }
             catch (Exception ex)
             {

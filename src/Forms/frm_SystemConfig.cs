@@ -681,15 +681,15 @@ namespace AutoScale.Forms
                     LoadPLCValue(ltIO);
                     // The message text comes from the language table row for this key. The
                     // built-in text is used when no such row exists.
-                    System.Data.DataRow[] smaTransction = dtLang.Select("ControlName='W0140'");
-                    string smaTransctionText = smaTransction.Length > 0 ? smaTransction[0]["ControlText"].ToString() : "执行成功";
-                    MessageBox.Show(smaTransctionText);
+                    System.Data.DataRow[] drlang = dtLang.Select("ControlName='W0140'");
+                    string msg = drlang.Length > 0 ? drlang[0]["ControlText"].ToString() : "执行成功";
+                    MessageBox.Show(msg);
                 }
                 else
                 {
-                    DataRow[] smaTransction = dtLang.Select("ControlName='W0172'");
-                    string smaTransctionText = smaTransction.Length > 0 ? smaTransction[0]["ControlText"].ToString() : "执行失败";
-                    MessageBox.Show(smaTransctionText);
+                    DataRow[] drlang = dtLang.Select("ControlName='W0172'");
+                    string msg = drlang.Length > 0 ? drlang[0]["ControlText"].ToString() : "执行失败";
+                    MessageBox.Show(msg);
                 }
             }
             catch (Exception ex)
@@ -739,15 +739,15 @@ namespace AutoScale.Forms
                             break;
                     }
                     msLoadPLCValue(ltIO);
-                    System.Data.DataRow[] smaTransction = dtLang.Select("ControlName='W0140'");
-                    string smaTransctionText = smaTransction.Length > 0 ? smaTransction[0]["ControlText"].ToString() : "执行成功";
-                    MessageBox.Show(smaTransctionText);
+                    System.Data.DataRow[] drlang = dtLang.Select("ControlName='W0140'");
+                    string msg = drlang.Length > 0 ? drlang[0]["ControlText"].ToString() : "执行成功";
+                    MessageBox.Show(msg);
                 }
                 else
                 {
-                    DataRow[] smaTransction = dtLang.Select("ControlName='W0172'");
-                    string smaTransctionText = smaTransction.Length > 0 ? smaTransction[0]["ControlText"].ToString() : "执行失败";
-                    MessageBox.Show(smaTransctionText);
+                    DataRow[] drlang = dtLang.Select("ControlName='W0172'");
+                    string msg = drlang.Length > 0 ? drlang[0]["ControlText"].ToString() : "执行失败";
+                    MessageBox.Show(msg);
                 }
             }
             catch (Exception ex)
@@ -866,9 +866,9 @@ namespace AutoScale.Forms
                 fp= new FatekProtocol();
                 fp.ReadSeriesDataComplete += new DeviceService.NetWork.ReceiveEvent.PLCRespondHandler(fp_ReadSeriesDataComplete);
                 fp.WriteMixedDataComplete+=new DeviceService.NetWork.ReceiveEvent.PLCRespondHandler(fp_WriteMixedDataComplete );
-                Group smaGroup = ds.listGroups.Where(d => d.Name == "OtherParametersSetting").FirstOrDefault();
-                Device smaDevice = smaGroup.listDevices.Where(p => p.Title == "NextMeasurementFlag").FirstOrDefault();
-                fp.WriteMixedData(ds.IP,int.Parse(ds.Port),ds.StationNo, CommandCode.TransferRequest,new string[1,2] { {smaDevice.IO_Address,(new Common.Function().Convert10To16(10,4))},  });
+                Group paramGroup = ds.listGroups.Where(d => d.Name == "OtherParametersSetting").FirstOrDefault();
+                Device flagDevice = paramGroup.listDevices.Where(p => p.Title == "NextMeasurementFlag").FirstOrDefault();
+                fp.WriteMixedData(ds.IP,int.Parse(ds.Port),ds.StationNo, CommandCode.TransferRequest,new string[1,2] { {flagDevice.IO_Address,(new Common.Function().Convert10To16(10,4))},  });
 
             }
             catch (Exception ex)
