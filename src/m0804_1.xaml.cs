@@ -48,7 +48,7 @@ namespace AutoScale
 
                 // This updates the clock once a second on the UI thread for the life of the
                 // process. The loop never exits on its own.
-                Task task1 = new Task(() =>
+                Task clockTask = new Task(() =>
                 {
                     while (true)
                     {
@@ -61,7 +61,7 @@ namespace AutoScale
                         System.Threading.Thread.Sleep(1000);
                     }
                 });
-                task1.Start();
+                clockTask.Start();
 
                 //刷新界面工单工序进度
                 AutoScale.BLL.B_MainForm.RefreshWorkOrder += new AutoScale.BLL.B_MainForm.ParamEventArgs(() =>
@@ -75,7 +75,7 @@ namespace AutoScale
 
                 // The first work-order load runs off the UI thread so the window can appear before
                 // the database query returns.
-                Task task2 = new Task(() => 
+                Task firstLoadTask = new Task(() => 
                 {
                     if (!Common.Mtd.DatabaseConnectionOK)
                     {
@@ -87,7 +87,7 @@ namespace AutoScale
                     }
                     WorkOrderSechdule_Refresh();
                 });
-                task2.Start();
+                firstLoadTask.Start();
 
                 // Scale count and buckets per scale are fixed here, while the other fields are
                 // copied from SysteSetting. MESExist is always false in this object, even though
@@ -137,8 +137,8 @@ namespace AutoScale
                 {
                     AutoScale.Business.StationUI.MicroScale.BatchComplete += new AutoScale.Business.StationUI.MicroScale.BatchCompleteEventArgs((string WorkOrderNo, int Batch) =>
                     {
-                        AutoScale.Forms.Class1 clss = new AutoScale.Forms.Class1();
-                        clss.MicroScale_BatchComplete(WorkOrderNo,Batch);
+                        AutoScale.Forms.Class1 mesUpload = new AutoScale.Forms.Class1();
+                        mesUpload.MicroScale_BatchComplete(WorkOrderNo,Batch);
                     });
 
                     dr = new TcpTxRx.DR();
@@ -148,28 +148,28 @@ namespace AutoScale
                             WorkOrderSechdule_Refresh();
                     };
 
-                    Task task3 = new Task(() =>
+                    Task pollTask = new Task(() =>
                     {
                         while (true)
                         {
                             // The sleep comes before the refresh, so the first poll happens 15
-                            // seconds after load. The initial list is filled by task2.
+                            // seconds after load. The initial list is filled by firstLoadTask.
                             System.Threading.Thread.Sleep(1000 * 15);
                             WorkOrderSechdule_Refresh();
                         }
                     });
-                    task3.Start();
+                    pollTask.Start();
                 }
 
 
                 //auth
-                B_Interface bC = new B_Interface();
+                B_Interface auth = new B_Interface();
                 // The operator ID sent to the scale follows the logged-in user after every auth
                 // check or init.
-                bC.SetFormAuthCheckDelegentEvent((p) => {
+                auth.SetFormAuthCheckDelegentEvent((p) => {
                     opcSystemSetting.OperatorID = UserAuthorityManagementWinform.Common.Mtd.UserName;
                 });
-                bC.SetFormAuthInitDelegentEvent((p) => {
+                auth.SetFormAuthInitDelegentEvent((p) => {
                     opcSystemSetting.OperatorID = UserAuthorityManagementWinform.Common.Mtd.UserName;
                 });
 
@@ -278,7 +278,7 @@ namespace AutoScale
                 var dt = B_MainForm.GetWorkOrderList();
                 // The schedule grid holds exactly six ucWoSchedule rows, so only the first six
                 // orders are shown. Indexing Children past six would throw.
-                var k = dt.Rows.Count > 6 ? 6 : dt.Rows.Count;
+                var shownCount = dt.Rows.Count > 6 ? 6 : dt.Rows.Count;
 
                 this.GWoSchedule.Dispatcher.Invoke(new Action(() =>
                 {
@@ -286,48 +286,48 @@ namespace AutoScale
                     {
                         // Every row is cleared first, so rows beyond a shorter new list do not
                         // keep text from the previous refresh.
-                        int iwl = 0;
-                        AutoScale.UserControls.ucWoSchedule uc1;
-                        for (; iwl < this.GWoSchedule.Children.Count; iwl++)
+                        int i = 0;
+                        AutoScale.UserControls.ucWoSchedule woRow;
+                        for (; i < this.GWoSchedule.Children.Count; i++)
                         {
-                            uc1 = (AutoScale.UserControls.ucWoSchedule)this.GWoSchedule.Children[iwl];
-                            uc1.C0Text = string.Empty;
-                            uc1.C1Text = string.Empty;
-                            uc1.C2Text = string.Empty;
-                            uc1.C3Text = string.Empty;
-                            uc1.BindData();
+                            woRow = (AutoScale.UserControls.ucWoSchedule)this.GWoSchedule.Children[i];
+                            woRow.C0Text = string.Empty;
+                            woRow.C1Text = string.Empty;
+                            woRow.C2Text = string.Empty;
+                            woRow.C3Text = string.Empty;
+                            woRow.BindData();
                         }
 
-                        int w1 = 0;
-                        for (iwl = 0; iwl < k; iwl++)
+                        int padWidth = 0;
+                        for (i = 0; i < shownCount; i++)
                         {
-                            uc1 = (AutoScale.UserControls.ucWoSchedule)this.GWoSchedule.Children[iwl];
-                            uc1.C0Text = (iwl + 1).ToString();
-                            uc1.C1Text = dt.Rows[iwl]["WorkOrderNo"].ToString();
-                            uc1.C2Text = dt.Rows[iwl]["BatchNum"].ToString();
-                            uc1.C3Text = dt.Rows[iwl]["FormulaCode"].ToString();
+                            woRow = (AutoScale.UserControls.ucWoSchedule)this.GWoSchedule.Children[i];
+                            woRow.C0Text = (i + 1).ToString();
+                            woRow.C1Text = dt.Rows[i]["WorkOrderNo"].ToString();
+                            woRow.C2Text = dt.Rows[i]["BatchNum"].ToString();
+                            woRow.C3Text = dt.Rows[i]["FormulaCode"].ToString();
                             // The work order number and formula code are padded to the same width
                             // so the two columns line up. For example, "WO12345" (7 characters)
                             // and "F1" (2 characters) both become 7 characters wide.
-                            w1 = uc1.C1Text.Length > uc1.C3Text.Length ? uc1.C1Text.Length : uc1.C3Text.Length;
-                            uc1.C1Text = uc1.C1Text.PadRight(w1, ' ');
-                            uc1.C3Text = uc1.C3Text.PadRight(w1, ' ');
+                            padWidth = woRow.C1Text.Length > woRow.C3Text.Length ? woRow.C1Text.Length : woRow.C3Text.Length;
+                            woRow.C1Text = woRow.C1Text.PadRight(padWidth, ' ');
+                            woRow.C3Text = woRow.C3Text.PadRight(padWidth, ' ');
                             // An OrderState other than 1, 2 or 3 leaves the row's color as it was,
                             // either from an earlier refresh or from the initial colors set on
                             // load.
-                            switch (dt.Rows[iwl]["OrderState"].ToString())
+                            switch (dt.Rows[i]["OrderState"].ToString())
                             {
                                 case "3":
-                                    uc1.TbColor = uc.WoScheduleColor.Finished;
+                                    woRow.TbColor = uc.WoScheduleColor.Finished;
                                     break;
                                 case "2":
-                                    uc1.TbColor = uc.WoScheduleColor.Running;
+                                    woRow.TbColor = uc.WoScheduleColor.Running;
                                     break;
                                 case "1":
-                                    uc1.TbColor = uc.WoScheduleColor.Waiting;
+                                    woRow.TbColor = uc.WoScheduleColor.Waiting;
                                     break;
                             }
-                            uc1.BindData();
+                            woRow.BindData();
                         }
                     }
                     catch (Exception ex)
@@ -549,10 +549,10 @@ namespace AutoScale
             // over a visible main window.
             try
             {
-                B_Interface bC = new B_Interface();
-                bC.SetFormAuthCheckDelegentEvent(deleg1);
-                bC.SetFormAuthInitDelegentEvent(deleg1);
-                bC.Login();
+                B_Interface auth = new B_Interface();
+                auth.SetFormAuthCheckDelegentEvent(AuthCallback);
+                auth.SetFormAuthInitDelegentEvent(AuthCallback);
+                auth.Login();
             }
             catch (Exception ex)
             {
@@ -564,7 +564,7 @@ namespace AutoScale
         /// C层回调的委托
         /// </summary>
         /// <param name="p"></param>
-        private void deleg1(string[] p)
+        private void AuthCallback(string[] p)
         {
             try
             {

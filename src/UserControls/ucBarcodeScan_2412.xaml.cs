@@ -34,8 +34,8 @@ namespace AutoScale.UserControls
 
         #region 实例化
 
-        private Group gg;
-        private Group ggIsBucketOpen;
+        private Group bucketsAndBarcodeGroup;
+        private Group isBucketOpenGroup;
         private DeviceService.FatekProtocol fpBarcodeRead;
         private DeviceService.FatekProtocol fpBarcodeWrite1;
         private DeviceService.FatekProtocol fpBarcodeWrite2;
@@ -88,9 +88,9 @@ namespace AutoScale.UserControls
             ReadBucketState = true;
 
             //读取配置文件组（料斗&条码扫描枪组别）
-            gg = ds.listGroups.Where(d => "BucketsAndBarcode" == d.Name).FirstOrDefault();
+            bucketsAndBarcodeGroup = ds.listGroups.Where(d => "BucketsAndBarcode" == d.Name).FirstOrDefault();
             //读取料斗开关状态点位地址
-            ggIsBucketOpen = ds.listGroups.Where(d => "IsBucketOpen" == d.Name).FirstOrDefault();
+            isBucketOpenGroup = ds.listGroups.Where(d => "IsBucketOpen" == d.Name).FirstOrDefault();
 
             #region 能连接PLC读取料斗开关状态
 
@@ -134,8 +134,8 @@ namespace AutoScale.UserControls
 
                 nrs = new DeviceService.NetRs232(strScan[0], Int32.Parse(strScan[1]), (Parity)Int32.Parse(strScan[2]), Int32.Parse(strScan[3]), (StopBits)Int32.Parse(strScan[4]));
                 nrs.DataReceived += new DeviceService.NetWork.ReceiveEvent.StringDataReceivedHandler(nrs_DataReceived);
-                bool flag = nrs.Open();
-                logList.Add("条码扫描RS232端口开启结果:" + flag.ToString().ToUpper());
+                bool opened = nrs.Open();
+                logList.Add("条码扫描RS232端口开启结果:" + opened.ToString().ToUpper());
 
                 Log.GetIns().WriteReadmeLog(logList, Log.LogType.COMM);
 
@@ -145,9 +145,9 @@ namespace AutoScale.UserControls
 
                 // The addresses are copied once, in config order. Later config changes are not
                 // seen until the control loads again.
-                string[] _strIOAddressIsBucketOpen = new string[ggIsBucketOpen.listDevices.Count];
+                string[] _strIOAddressIsBucketOpen = new string[isBucketOpenGroup.listDevices.Count];
                 int i = 0;
-                foreach (Device d in ggIsBucketOpen.listDevices)
+                foreach (Device d in isBucketOpenGroup.listDevices)
                 {
                     _strIOAddressIsBucketOpen[i] = d.IO_Address;
                     i++;
@@ -157,9 +157,9 @@ namespace AutoScale.UserControls
 
                 #region 启动监控线程
 
-                BackgroundWorker b = new BackgroundWorker();
+                BackgroundWorker bucketPoller = new BackgroundWorker();
 
-                b.DoWork += delegate(object send, DoWorkEventArgs args)
+                bucketPoller.DoWork += delegate(object send, DoWorkEventArgs args)
                 {
                     // The loop checks ReadBucketState once per second, so after Unloaded it can
                     // still send one more read before it stops.
@@ -172,13 +172,13 @@ namespace AutoScale.UserControls
                     }
                 };
 
-                b.RunWorkerCompleted += delegate(object send, RunWorkerCompletedEventArgs args)
+                bucketPoller.RunWorkerCompleted += delegate(object send, RunWorkerCompletedEventArgs args)
                 {
                     // The worker disposes of itself once the loop ends.
-                    b.Dispose();
+                    bucketPoller.Dispose();
                 };
 
-                b.RunWorkerAsync();
+                bucketPoller.RunWorkerAsync();
 
                 #endregion
             }
@@ -222,8 +222,6 @@ namespace AutoScale.UserControls
         {
             try
             {
-                List<string> logList = new List<string>();
-
                 #region 判断是否有料斗开启及开启料斗数量
 
                 // The count and number are rebuilt on every poll. When several buckets read "1",
@@ -690,16 +688,16 @@ namespace AutoScale.UserControls
 
         #region 写扫描完成信息
 
-        private void WriteScanData(int i)
+        private void WriteScanData(int resultCode)
         {
             try
             {
-                Device d1 = gg.listDevices.Where(p => "BarcodeScanComplete" == p.Title).FirstOrDefault();
-                Device d2 = gg.listDevices.Where(p => "BucketOpenNo" == p.Title).FirstOrDefault();
+                Device scanCompleteDevice = bucketsAndBarcodeGroup.listDevices.Where(p => "BarcodeScanComplete" == p.Title).FirstOrDefault();
+                Device bucketOpenNoDevice = bucketsAndBarcodeGroup.listDevices.Where(p => "BucketOpenNo" == p.Title).FirstOrDefault();
                 // Both points go in one write, BarcodeScanComplete set to 1 and BucketOpenNo set
                 // to the result code. The code is a bucket number or one of 91 to 96, passed
                 // through Convert10To16 with width 4.
-                string[,] strWrite = new string[,] { { d1.IO_Address, "1" }, { d2.IO_Address, new Function().Convert10To16(i, 4) } };
+                string[,] strWrite = new string[,] { { scanCompleteDevice.IO_Address, "1" }, { bucketOpenNoDevice.IO_Address, new Function().Convert10To16(resultCode, 4) } };
 
                 fpBarcodeWrite1.WriteMixedData(ds.IP, Int32.Parse(ds.Port), ds.StationNo, DeviceService.CommandCode.WRITE, strWrite);
                 // Clearing this cancels any reset still waiting in
@@ -749,12 +747,12 @@ namespace AutoScale.UserControls
                     if (WaitingScan)
                     {
                         //写条码扫描完成为0
-						Device d1 = gg.listDevices.Where(p => "BarcodeScanComplete" == p.Title).FirstOrDefault();
+						Device scanCompleteDevice = bucketsAndBarcodeGroup.listDevices.Where(p => "BarcodeScanComplete" == p.Title).FirstOrDefault();
 						//写开启料斗的累计值为0
-						Device d2 = gg.listDevices.Where(p => "BucketOpenNo" == p.Title).FirstOrDefault();
+						Device bucketOpenNoDevice = bucketsAndBarcodeGroup.listDevices.Where(p => "BucketOpenNo" == p.Title).FirstOrDefault();
 
 						//写条码扫描完成：0，开启料斗编号：0
-						string[,] strWrite = new string[,] { { d1.IO_Address, "0" }, { d2.IO_Address, new Function().Convert10To16(0, 4) } };
+						string[,] strWrite = new string[,] { { scanCompleteDevice.IO_Address, "0" }, { bucketOpenNoDevice.IO_Address, new Function().Convert10To16(0, 4) } };
 
                         // This uses fpBarcodeWrite2, which has no completion handler, so the reset
                         // write cannot re-enter this method and start another eight-second wait.

@@ -40,8 +40,8 @@ namespace AutoScale.UserControls
         /// </summary>
         public static readonly DependencyProperty xAutoMode = DependencyProperty.Register("AutoMode", typeof(bool), typeof(ucFuncButton), new PropertyMetadata(false, delegate(DependencyObject p, DependencyPropertyChangedEventArgs args)
         {
-            var l = (ucFuncButton)p;
-            l.AutoMode = (bool)args.NewValue;
+            var control = (ucFuncButton)p;
+            control.AutoMode = (bool)args.NewValue;
         }));
         public bool AutoMode
         {

@@ -21,8 +21,8 @@ namespace AutoScale.UserControls
         /// </summary>
         public static readonly DependencyProperty xSWS1OnLine = DependencyProperty.Register("SWSOnLine", typeof(bool), typeof(ucManualScaleLight), new PropertyMetadata(false, delegate(DependencyObject p, DependencyPropertyChangedEventArgs args)
         {
-            var l = (ucManualScaleLight)p;
-            l.SWSOnLine = (bool)args.NewValue;
+            var control = (ucManualScaleLight)p;
+            control.SWSOnLine = (bool)args.NewValue;
         }));
         public bool SWSOnLine
         {

@@ -212,10 +212,10 @@ namespace AutoScale.UserControls
                 item.IsChecked = false;
                 item.IsChecked = item.Tag.ToString() == Common.Mtd.Language;
             }
-            string folderUri = string.Format("Resources/Resources.{0}.xaml", Common.Mtd.Language);
+            string resFileName = string.Format("Resources/Resources.{0}.xaml", Common.Mtd.Language);
             // The new dictionary is added after the old ones, so its keys win lookups. Each switch
             // adds one more dictionary, and earlier ones are never removed.
-            Application.Current.Resources.MergedDictionaries.Add(new ResourceDictionary() { Source = new Uri(folderUri, UriKind.RelativeOrAbsolute) });
+            Application.Current.Resources.MergedDictionaries.Add(new ResourceDictionary() { Source = new Uri(resFileName, UriKind.RelativeOrAbsolute) });
             if (evChangeLang != null) evChangeLang("");//字符串为空表示界面语言切换，MenuCode为空表示语言切换，menucode不为空时表示在其他界面进行语言切换
         }
 
