@@ -27,8 +27,7 @@ namespace AutoScale.Forms
 
         private void frm_Rpt_WorkOrderBatch_ChooseColumn_Load(object sender, EventArgs e)
         {
-            DataRow[] drArrLan = dtLang.Select("ControlName='W0711'");
-            W0711 = drArrLan.Length > 0 ? drArrLan[0]["ControlText"].ToString() : W0711;
+            W0711 = GetText("W0711", W0711);
             SetLanguage();
 
             foreach (string header in DicColumns.Values)

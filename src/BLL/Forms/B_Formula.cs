@@ -202,8 +202,8 @@ namespace AutoScale.BLL.Forms
         /// </summary>
         private static void AddEntry(DBHelper db, string guid, string machineCode, FormulaEntryParamModel pe, bool isManual)
         {
-            DataTable b = db.Query("select BucketNo, Speed2, Speed3, Inching, DropDiff, Tolerance from Bucket where MachineCode=@p0 and PartNo=@p1", machineCode, pe.MaterialNo);
-            DataRow dr = b.Rows.Count > 0 ? b.Rows[0] : null;
+            DataTable bucket = db.Query("select BucketNo, Speed2, Speed3, Inching, DropDiff, Tolerance from Bucket where MachineCode=@p0 and PartNo=@p1", machineCode, pe.MaterialNo);
+            DataRow dr = bucket.Rows.Count > 0 ? bucket.Rows[0] : null;
             db.Execute("insert into FormulaEntry (FormulaGUID, MaterialNo, BucketNo, MaterialWeight, IsManual) values (@p0, @p1, @p2, @p3, @p4)", guid, pe.MaterialNo, dr == null ? null : dr["BucketNo"], pe.MaterialWeight, isManual);
             if (dr != null || isManual)
             {
